@@ -1,0 +1,27 @@
+using System;
+
+using System.Windows.Forms;
+
+namespace MarkITNow
+{
+    internal class MarkItNOW 
+    {
+
+        private static Form1 mainForm;
+        private static WaterMark wm;
+
+        /// <summary>
+        /// Windows Forms needs a single-threaded apartment on the UI thread for dialogs and the
+        /// clipboard.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            mainForm = new Form1();
+            Application.EnableVisualStyles();
+            Application.Run(mainForm);
+        }
+
+    }
+
+}
