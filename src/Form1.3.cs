@@ -259,9 +259,12 @@ namespace MarkITNow
 			{
 				wm.orgImage=System.Drawing.Image.FromFile(wm.srcFileW);
 			}
-			catch
+			catch(Exception ex)
 			{
-				// If the source cannot be loaded, the method returns without marking.
+				// If the source cannot be loaded, the file is marked as failed and the method
+				// returns without marking.
+				wm.bError=true;
+				wm.errorMsg=ex.Message;
 				return;
 			}			
 			wm.wmString=textBox1.Text;
@@ -327,7 +330,7 @@ namespace MarkITNow
 		private void textBox4_TextChanged(object sender, System.EventArgs e)
 		{
 			int dummy=0;
-			if(!int.TryParse(this.textBox4.Text,out dummy))
+			if(!int.TryParse(this.textBox4.Text.TrimEnd('%').TrimEnd(' '),out dummy))
 			{
 				this.textBox4.Text="0";
 			}
@@ -475,7 +478,7 @@ namespace MarkITNow
 		private void textBox5_TextChanged(object sender, System.EventArgs e)
 		{
 			int dummy=0;
-			if(!int.TryParse(this.textBox5.Text,out dummy))
+			if(!int.TryParse(this.textBox5.Text.TrimEnd('%').TrimEnd(' '),out dummy))
 			{
 				this.textBox5.Text="0";
 			}
@@ -607,7 +610,7 @@ namespace MarkITNow
 		private void textBox8_TextChanged(object sender, System.EventArgs e)
 		{
 			int dummy=0;
-			if(!int.TryParse(this.textBox8.Text,out dummy))
+			if(!int.TryParse(this.textBox8.Text.TrimEnd('%').TrimEnd(' '),out dummy))
 			{
 				this.textBox8.Text="0";
 			}
@@ -643,7 +646,7 @@ namespace MarkITNow
 		private void textBox9_TextChanged(object sender, System.EventArgs e)
 		{
 			int dummy=0;
-			if(!int.TryParse(this.textBox9.Text,out dummy))
+			if(!int.TryParse(this.textBox9.Text.TrimEnd('%').TrimEnd(' '),out dummy))
 			{
 				this.textBox9.Text="0";
 			}
@@ -709,7 +712,7 @@ namespace MarkITNow
 		private void textBox11_TextChanged(object sender, System.EventArgs e)
 		{
 			int dummy=0;
-			if(!int.TryParse(this.textBox11.Text,out dummy))
+			if(!int.TryParse(this.textBox11.Text.TrimEnd('%').TrimEnd(' '),out dummy))
 			{
 				this.textBox11.Text="0";
 			}
@@ -947,9 +950,9 @@ namespace MarkITNow
 		}
 		public bool SaveMainConfig()
 		{
-			// strHomeDirectory is expected to have no trailing backslash, because one is added
+			// strHomeDirectory is expected to have no trailing separator, because one is added
 			// here.
-			return this.SaveMainConfig(this.strHomeDirectory+"\\mainconfig.xml");
+			return this.SaveMainConfig(this.strHomeDirectory+System.IO.Path.DirectorySeparatorChar+"mainconfig.xml");
 		}
 
 	}

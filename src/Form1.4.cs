@@ -13,61 +13,6 @@ namespace MarkITNow
 	/// </summary>
 	public partial class Form1 : System.Windows.Forms.Form
 	{
-		            private TextBox textBox1;
-        public string currentFile;
-        public WaterMark wm;
-        private System.Windows.Forms.FontDialog fontDialog;
-        public bool bAnyImageLoaded;
-        private int language;
-        private System.Windows.Forms.CheckBox checkBox3;
-        private System.Windows.Forms.ComboBox comboBox1;
-        private System.Windows.Forms.TextBox textBox10;
-        private System.Windows.Forms.ComboBox comboBox2;
-        private System.Windows.Forms.TextBox textBox13;
-        private System.Windows.Forms.TextBox textBox14;
-        private System.Windows.Forms.TextBox textBox16;
-        private CollapsiblePanel collapsiblePanel1;
-        private CollapsiblePanel collapsiblePanel2;
-        private System.Windows.Forms.CheckBox checkBox2;
-        private CollapsiblePanel collapsiblePanel4;
-        private System.Windows.Forms.TextBox textBox15;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.TextBox textBox17;
-        private CollapsiblePanel collapsiblePanel5;
-        private System.Windows.Forms.RadioButton radioButton5;
-        private System.Windows.Forms.RadioButton radioButton6;
-        private System.Windows.Forms.ComboBox comboBox3;
-        private System.Windows.Forms.TextBox textBox18;
-        private System.Windows.Forms.FolderBrowserDialog fld;
-        private System.Windows.Forms.FolderBrowserDialog outfld;
-        private Form2 formPreferences;
-        private Form3 aboutDlg;
-        private System.Windows.Forms.SaveFileDialog fld2;
-        private System.Windows.Forms.OpenFileDialog fld3;
-        private Form4 formOverwrite;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.TextBox textBox12;
-        private System.Windows.Forms.Button toolBarButton1;
-        private System.Windows.Forms.Button toolBarButton2;
-        private System.Windows.Forms.Button toolBarButton6;
-        private System.Windows.Forms.Button toolBarButton8;
-        public System.Windows.Forms.Button toolBarButton4;
-        private System.Windows.Forms.Button toolBarButton7;
-        private CollapsiblePanel collapsiblePanel7;
-        private CollapsiblePanel collapsiblePanel3;
-        private ScalablePictureBox pictureBox1;
-        private System.Windows.Forms.CheckBox checkBox1;
-        private CollapsiblePanel collapsiblePanel6;
-        private System.Windows.Forms.ComboBox comboBox4;
-        private System.Windows.Forms.TextBox textBox19;
-        private System.Windows.Forms.CheckedListBox checkedListBox1;
-        private System.Windows.Forms.ComboBox comboBox5;
-        private System.Windows.Forms.ComboBox comboBox6;
-        private System.Windows.Forms.Button button9;
-        private System.Windows.Forms.Button button12;
-        private System.Windows.Forms.Button button13;
-        private ToolTip toolTip2;
-        private Form5 formLog;
         
 
 
@@ -646,7 +591,7 @@ namespace MarkITNow
                                 int f = comboBox4.SelectedIndex;
                                 if ((ext.CompareTo(".gif") == 0 && f != 3) ||
                                      (ext.CompareTo(".bmp") == 0 && f != 1) ||
-                                     (ext.CompareTo(".jpg") == 0 && f != 2) ||
+                                     ((ext.CompareTo(".jpg") == 0 || ext.CompareTo(".jpeg") == 0) && f != 2) ||
                                      (ext.CompareTo(".png") == 0 && f != 4)
                                     )
                                     continue;
@@ -725,7 +670,7 @@ namespace MarkITNow
             // DoEvents lets the pending check-state change finish before the list is read.
             Application.DoEvents();
             // SelectedIndex can be -1 when nothing is selected, and Items[-1] then throws.
-            string filename = textBox19.Text + "\\" + checkedListBox1.Items[checkedListBox1.SelectedIndex];
+            string filename = textBox19.Text + Path.DirectorySeparatorChar + checkedListBox1.Items[checkedListBox1.SelectedIndex];
             StartButtonEnable();
             if (isGraphic(filename))
             {
@@ -907,9 +852,9 @@ namespace MarkITNow
 
         private string ShortName(string name)
         {
-            // Keeps the part after the last backslash; a name with no backslash comes back whole,
+            // Keeps the part after the last separator; a name with no separator comes back whole,
             // since LastIndexOf gives -1 and the substring starts at 0.
-            return name.Substring(name.LastIndexOf('\\') + 1);
+            return name.Substring(name.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
         }
         /// <summary>
@@ -1001,7 +946,7 @@ namespace MarkITNow
             else
                 return p;
         }
-        private void AddToLog(string source,string dest,type_result tResult,string errorMsg)
+        private void AddToLog(string source,string dest,type_result tResult,string errorMsg = null)
         {
             string result=string.Empty;
             ListViewItem l1 = new ListViewItem(source);//add item text
@@ -1013,7 +958,7 @@ namespace MarkITNow
             result = tResult.ToString();
         else
         {
-            if (tResult == type_result.success)
+            if (tResult == type_result.marked)
                 result = "oznaczony";
             if (tResult == type_result.skipped)
                 result = "pominięty";

@@ -157,8 +157,8 @@ namespace MarkITNow
                             extensionindex= tmp_input_file.LastIndexOf(".");
                             tmp = tmp_input_file.Insert(extensionindex,suffix);
                             //append suffix in open file dir
-                            wm.srcFileW = textBox19.Text + "\\" + tmp_input_file;
-                            wm.dstFileW = textBox19.Text + "\\" + tmp; 
+                            wm.srcFileW = textBox19.Text + Path.DirectorySeparatorChar + tmp_input_file;
+                            wm.dstFileW = textBox19.Text + Path.DirectorySeparatorChar + tmp; 
 
 
                             //check if file exist
@@ -257,11 +257,11 @@ namespace MarkITNow
                         {
 
                             //Chosen Output Dir
-                            wm.srcFileW = textBox19.Text + "\\" + tmp_input_file;
+                            wm.srcFileW = textBox19.Text + Path.DirectorySeparatorChar + tmp_input_file;
                             // The file keeps its name in the output folder. If the output folder
                             // is the same as the input folder, the source is the existing
                             // destination, and the prompt below decides what happens.
-                            wm.dstFileW=textBox15.Text+"\\"+tmp_input_file;
+                            wm.dstFileW=textBox15.Text+Path.DirectorySeparatorChar+tmp_input_file;
 
                             bool bSkip=false;
 
@@ -350,9 +350,8 @@ namespace MarkITNow
                         xpProgressBar1.Position = StartCounter+fileSkipped2;
 
 		
-			            // wm.bError is read as the outcome of this file's marking calls. It must
-			            // be set by them on every file, or a failure from an earlier file would
-			            // carry over.
+			            // wm.bError is read as the outcome of this file's marking calls, which
+			            // set it on every file.
 			            if (wm.bError == false)
                         {
                             StartCounter++;
@@ -484,7 +483,7 @@ namespace MarkITNow
 
 		private bool SaveConfig()
 		{
-            return SaveConfig(strHomeDirectory+"\\wmsettings.xml");
+            return SaveConfig(strHomeDirectory+Path.DirectorySeparatorChar+"wmsettings.xml");
 		}
 
 		/// <summary>
@@ -506,7 +505,7 @@ namespace MarkITNow
 
 		private void ReadMainConfig()
 		{
-            ReadMainConfig(strHomeDirectory+"\\mainconfig.xml");
+            ReadMainConfig(strHomeDirectory+Path.DirectorySeparatorChar+"mainconfig.xml");
 		}
 
 		private void ReadMainConfig(string fileName)
@@ -834,7 +833,7 @@ namespace MarkITNow
 		private bool ReadConfig()
 		{
 		
-            return ReadConfig(strHomeDirectory+"\\wmsettings.xml");		
+            return ReadConfig(strHomeDirectory+Path.DirectorySeparatorChar+"wmsettings.xml");		
 
 		}
 

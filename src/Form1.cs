@@ -254,7 +254,7 @@ namespace MarkITNow
             // so the designer text of textBox7 and textBox6 must stay numeric.
             wm.imagePointW = new System.Drawing.Point(Int32.Parse(textBox7.Text), Int32.Parse(textBox6.Text));
             // All config files live in this per-user folder under LocalApplicationData.
-            strHomeDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + "\\MarkIT Now";
+            strHomeDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + System.IO.Path.DirectorySeparatorChar + "MarkIT Now";
 
             xpProg = new Framework.Controls.XpProgressBar();
             xpProg.GradientStyle = Framework.Controls.GradientMode.Vertical;
@@ -300,7 +300,7 @@ namespace MarkITNow
             // With no mainconfig.xml, language still holds the int default 0, so English is pushed
             // to every dialog and written out. ReadMainConfig below then always has a file to
             // read.
-            if( !FileExists(strHomeDirectory + "\\mainconfig.xml"))
+            if( !FileExists(strHomeDirectory + System.IO.Path.DirectorySeparatorChar + "mainconfig.xml"))
             {
                 formLog.language = language;
                 formOverwrite.language = language;
@@ -328,7 +328,7 @@ namespace MarkITNow
             // defaults so that ReadConfig finds a file.
             if( formPreferences.checkBox2.Checked )
             {
-                if( !FileExists(strHomeDirectory + "\\wmsettings.xml") )
+                if( !FileExists(strHomeDirectory + System.IO.Path.DirectorySeparatorChar + "wmsettings.xml") )
                 {
                     SaveConfig();
                 }
@@ -380,9 +380,10 @@ namespace MarkITNow
             if( language == 0 ) SetLang();
             else
                 SetLangPL();
-            // ReadConfig runs here whether or not checkBox2 is set, after the language texts are
-            // applied.
-            ReadConfig();
+            // ReadConfig runs again when checkBox2 is set, after the language texts are applied,
+            // since SetLang overwrites the path boxes.
+            if( formPreferences.checkBox2.Checked )
+                ReadConfig();
 
             // contextMenu2 holds the save items and contextMenu1 the load items. The Index values
             // set above order them inside each menu.

@@ -371,7 +371,7 @@ namespace MarkITNow
         /// <summary>
         /// Swaps dstFileW's extension for the one matching imgFormat, for example "out.png" with
         /// JPEG gives "out.jpg". dstFileW must contain a dot, or Remove throws. Formats other than
-        /// the four listed leave the name without an extension.
+        /// the five listed leave the name without an extension.
         /// </summary>
         private string GetdstFileW(ImageFormat imgFormat)
         {
@@ -388,6 +388,8 @@ namespace MarkITNow
                 ext = ".png";
             if (imgFormat == ImageFormat.Bmp)
                 ext = ".bmp";
+            if (imgFormat == ImageFormat.Tiff)
+                ext = ".tif";
 
             return artificial + ext;
         }
@@ -428,7 +430,7 @@ namespace MarkITNow
                     // "ldir" gets expanded again.
                     replVal = replVal.Replace("name", finfo.Name);
 
-                    replVal = replVal.Replace("sdir", finfo.DirectoryName.Substring(1 + finfo.DirectoryName.LastIndexOf("\\")));
+                    replVal = replVal.Replace("sdir", finfo.DirectoryName.Substring(1 + finfo.DirectoryName.LastIndexOf(Path.DirectorySeparatorChar)));
                     replVal = replVal.Replace("ldir", finfo.DirectoryName);
                     input = input.Substring(0, idx - tagLen) + replVal + input.Substring(len + 1);
                 }
@@ -462,9 +464,7 @@ namespace MarkITNow
                 len = input.IndexOf("]", idx);
                 if ((len - idx) > 0)
                 {
-                    // Index greater than 0 means "ap" at the very start of the body is not
-                    // recognised.
-                    if (input.Substring(idx, len - idx).IndexOf("ap") > 0)
+                    if (input.Substring(idx, len - idx).IndexOf("ap") >= 0)
                         bApSupport = true;
                     // hh is adjusted only on the first tag that needs it, because the flag stays
                     // set. Midnight shows as 00 AM.
@@ -887,6 +887,8 @@ namespace MarkITNow
             // The preview gets its own copy. bitmap is disposed next, which leaves wmBitmap
             // referring to a disposed image.
             pictureBoxImage = new Bitmap((Image)bitmap);
+            // MarkImage gives its canvas this resolution; libgdiplus does not copy it.
+            pictureBoxImage.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
             bitmap.Dispose();
             graphics.Dispose();
             image.Dispose();
