@@ -23,6 +23,43 @@ namespace MarkItNow.Tests
                 Assert.Equal("Top Left", app.C<ComboBox>("comboBox2").Items[1]);
                 Assert.Equal("All supported types", app.C<ComboBox>("comboBox4").Items[0]);
                 Assert.False(app.C<CollapsiblePanel>("collapsiblePanel7").Visible);
+                Assert.Equal(10, app.C<TrackBar>("trackBar1").Value);
+            }
+        }
+
+        [Fact]
+        public void PercentBoxesAreClampedAndKeepTheirValue()
+        {
+            using (App app = new App())
+            {
+                foreach (string name in new string[] { "textBox8", "textBox9", "textBox11", "textBox10" })
+                {
+                    app.C<ComboBox>(name == "textBox8" || name == "textBox9" ? "comboBox1" : "comboBox2").SelectedIndex = 4;
+                    app.C<TextBox>(name).Text = "150";
+                    Assert.Equal("100 %", app.C<TextBox>(name).Text);
+                }
+                Assert.Equal(1f, app.Form.wm.aImage.fAlignV);
+                Assert.Equal(1f, app.Form.wm.aImage.fAlignH);
+                Assert.Equal(1f, app.Form.wm.aText.fAlignV);
+                Assert.Equal(1f, app.Form.wm.aText.fAlignH);
+                app.C<TextBox>("textBox5").Text = "150";
+                Assert.Equal("100 %", app.C<TextBox>("textBox5").Text);
+                Assert.Equal(20, app.C<TrackBar>("trackBar2").Value);
+            }
+        }
+
+        [Fact]
+        public void SettingsAreNotLoadedAtStartWhenThePreferenceIsClear()
+        {
+            using (App app = new App())
+            {
+                app.F<Form2>("formPreferences").checkBox4.Checked = false;
+                app.C<TextBox>("textBox1").Text = "From the file";
+                app.Click("toolBarButton6");
+                File.WriteAllText(Path.Combine(app.Home, "mainconfig.xml"), App.MainConfig("English", "False").Replace("<LoadAtStart>True", "<LoadAtStart>False"));
+                app.Form.Dispose();
+                app.Start();
+                Assert.NotEqual("From the file", app.C<TextBox>("textBox1").Text);
             }
         }
 
