@@ -20,20 +20,6 @@ namespace MarkItNow.Tests
             return names;
         }
 
-        static string Mark(App app)
-        {
-            string mark = Path.Combine(app.Root, "mark.png");
-            using (Bitmap b = new Bitmap(40, 30))
-            {
-                using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.Red);
-                b.Save(mark, ImageFormat.Png);
-            }
-            app.C<ComboBox>("comboBox1").SelectedIndex = 4;
-            App.AnswerFileDialog(mark);
-            app.Click("button10");
-            return mark;
-        }
-
         [Fact]
         public void InputFolderIsListedByFilterAndChecked()
         {
@@ -80,7 +66,7 @@ namespace MarkItNow.Tests
                 app.Picture("a.jpg", ImageFormat.Jpeg);
                 app.Picture("b.png", ImageFormat.Png);
                 app.OpenInput();
-                Mark(app);
+                app.ChooseMark();
                 app.Run("toolBarButton1");
 
                 foreach (string name in new string[] { "a_wm.jpg", "b_wm.png" })
@@ -182,7 +168,7 @@ namespace MarkItNow.Tests
 
                 app.Click("button7");
                 app.C<CheckBox>("checkBox2").Checked = false;
-                Mark(app);
+                app.ChooseMark();
                 File.Delete(Path.Combine(app.Input, "a_wm.png"));
                 app.Click("button4");
                 app.Run("toolBarButton1");

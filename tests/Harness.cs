@@ -95,6 +95,20 @@ namespace MarkItNow.Tests
             return path;
         }
 
+        /// <summary>Chooses a red 40 x 30 watermark picture, anchored bottom right, with Browse.</summary>
+        public void ChooseMark()
+        {
+            string mark = Path.Combine(Root, "mark.png");
+            using (Bitmap b = new Bitmap(40, 30))
+            {
+                using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.Red);
+                b.Save(mark, ImageFormat.Png);
+            }
+            C<ComboBox>("comboBox1").SelectedIndex = 4;
+            AnswerFileDialog(mark);
+            Click("button10");
+        }
+
         /// <summary>Points the input folder at Input and selects the first listed file.</summary>
         public void OpenInput()
         {

@@ -114,15 +114,7 @@ namespace MarkItNow.Tests
                 app.Picture("a.png", ImageFormat.Png);
                 app.C<CheckBox>("checkBox2").Checked = false;
                 app.OpenInput();
-                string mark = Path.Combine(app.Root, "mark.png");
-                using (Bitmap b = new Bitmap(40, 30))
-                {
-                    using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.Red);
-                    b.Save(mark, ImageFormat.Png);
-                }
-                app.C<ComboBox>("comboBox1").SelectedIndex = 4;
-                App.AnswerFileDialog(mark);
-                app.Click("button10");
+                app.ChooseMark();
 
                 Assert.True(app.C<CheckBox>("checkBox3").Checked);
                 Bitmap shown = new Bitmap(app.C<QAlbum.ScalablePictureBox>("pictureBox1").Picture);
