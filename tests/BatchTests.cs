@@ -80,7 +80,7 @@ namespace MarkItNow.Tests
                 }
                 Assert.Equal("2 out of 2 files", app.C<XpProgressBar>("xpProgressBar1").Text);
                 Assert.StartsWith("Watermarked 2 files (0 errors / 0 skipped) in ", app.C<Label>("label18").Text);
-                Assert.Equal(0, app.C<CheckedListBox>("checkedListBox1").CheckedItems.Count);
+                Assert.Empty(app.C<CheckedListBox>("checkedListBox1").CheckedItems);
                 ListView log = app.F<Form5>("formLog").listView1;
                 Assert.Equal(2, log.Items.Count);
                 foreach (ListViewItem row in log.Items)
@@ -146,7 +146,7 @@ namespace MarkItNow.Tests
                 Assert.Single(Directory.GetFiles(app.Input, "*_wm.png"));
 
                 app.Run("toolBarButton3");
-                Assert.Equal(0, list.CheckedItems.Count);
+                Assert.Empty(list.CheckedItems);
                 Assert.Equal(3, Directory.GetFiles(app.Input, "*_wm.png").Length);
                 Assert.Equal("3 out of 3 files", app.C<XpProgressBar>("xpProgressBar1").Text);
                 Assert.StartsWith("Watermarked 3 files (0 errors / 0 skipped)", app.C<Label>("label18").Text);
