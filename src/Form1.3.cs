@@ -211,6 +211,7 @@ namespace MarkITNow
 		}
 		public void MarkItImage2()
 		{
+			if(this.checkBox2.Checked && wm.bError)return;
 			try
 			{wm.imagePointW=new System.Drawing.Point(int.Parse(textBox7.Text),int.Parse(textBox6.Text));}
 			catch

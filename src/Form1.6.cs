@@ -527,18 +527,34 @@ namespace MarkITNow
 		}
 
 		/// <summary>
-		/// Opens either textBox15 or textBox19 with the shell, depending on radioButton3; an empty
-		/// or invalid path makes Process.Start throw.
+		/// Opens either textBox15 or textBox19 with the desktop's opener, depending on radioButton3;
+		/// on Windows an empty or invalid path makes Process.Start throw.
 		/// </summary>
 		private void button6_Click_2(object sender, EventArgs e)
 		{
 			if (this.radioButton3.Checked)
 			{
-				Process.Start(this.textBox15.Text);
+				OpenWithShell(this.textBox15.Text);
 			}
 			else
 			{
-				Process.Start(this.textBox19.Text);
+				OpenWithShell(this.textBox19.Text);
+			}
+		}
+
+		/// <summary>
+		/// Opens a folder or an address with the desktop's opener. Mono cannot open them itself on
+		/// Unix, so xdg-open does it there.
+		/// </summary>
+		private static void OpenWithShell(string target)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				Process.Start("xdg-open", "\"" + target + "\"");
+			}
+			else
+			{
+				Process.Start(target);
 			}
 		}
 
@@ -586,7 +602,7 @@ namespace MarkITNow
 
 		private void button9_Click_1(object sender, EventArgs e)
 		{
-			Process.Start("http://www.donate-site.example/index.php?page=donations");
+			OpenWithShell("http://www.donate-site.example/index.php?page=donations");
 		}
 
 		#region Adjusting watermark value

@@ -110,6 +110,7 @@ namespace MarkITNow
                     // text mode without a fresh MarkString has no usable source.
                     image = orgImage;
                 }
+                if (image.HorizontalResolution == 0) ((Bitmap)image).SetResolution(96, 96);
                 width = image.Width;
                 height = image.Height;
             }
@@ -661,6 +662,7 @@ namespace MarkITNow
             try
             {
                 image = Image.FromFile(srcFileW);
+                if (image.HorizontalResolution == 0) ((Bitmap)image).SetResolution(96, 96);
             }
             catch (SystemException sex)
             {
@@ -887,8 +889,6 @@ namespace MarkITNow
             // The preview gets its own copy. bitmap is disposed next, which leaves wmBitmap
             // referring to a disposed image.
             pictureBoxImage = new Bitmap((Image)bitmap);
-            // MarkImage gives its canvas this resolution; libgdiplus does not copy it.
-            pictureBoxImage.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
             bitmap.Dispose();
             graphics.Dispose();
             image.Dispose();

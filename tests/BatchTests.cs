@@ -92,6 +92,31 @@ namespace MarkItNow.Tests
         }
 
         [Fact]
+        public void PicturesWithNoResolutionArePreviewedAndMarked()
+        {
+            using (App app = new App())
+            {
+                app.Picture("b.jpg", ImageFormat.Jpeg);
+                app.Picture("c.bmp", ImageFormat.Bmp);
+                app.OpenInput();
+                app.ChooseMark();
+                app.C<CheckedListBox>("checkedListBox1").SelectedItem = "c.bmp";
+                Assert.Equal(Color.Red.ToArgb(), new Bitmap(app.C<QAlbum.ScalablePictureBox>("pictureBox1").Picture).GetPixel(220, 145).ToArgb());
+
+                app.Run("toolBarButton1");
+                Assert.StartsWith("Watermarked 2 files (0 errors / 0 skipped)", app.C<Label>("label18").Text);
+                foreach (string name in new string[] { "b_wm.jpg", "c_wm.bmp" })
+                {
+                    using (Image done = Image.FromFile(Path.Combine(app.Input, name)))
+                    {
+                        Assert.True(App.Changed(done, new Rectangle(0, 0, 60, 25)) > 0);
+                        Assert.Equal(200, App.Changed(done, new Rectangle(210, 140, 20, 10)));
+                    }
+                }
+            }
+        }
+
+        [Fact]
         public void OtherFolderRunWritesTheChosenFormat()
         {
             using (App app = new App())
@@ -174,8 +199,41 @@ namespace MarkItNow.Tests
                 app.Run("toolBarButton1");
                 Assert.StartsWith("Watermarked 1 files (1 errors / 0 skipped)", app.C<Label>("label18").Text);
                 Assert.True(File.Exists(Path.Combine(app.Input, "a_wm.png")));
+
+                app.Click("button7");
+                app.C<CheckBox>("checkBox2").Checked = true;
+                app.Picture("b.png", ImageFormat.Png);
+                File.Delete(Path.Combine(app.Input, "a_wm.png"));
+                app.C<ComboBox>("comboBox4").SelectedIndex = 4;
+                app.Run("toolBarButton1");
+                Assert.StartsWith("Watermarked 2 files (1 errors / 0 skipped)", app.C<Label>("label18").Text);
+                Assert.True(File.Exists(Path.Combine(app.Input, "a_wm.png")));
+                Assert.False(File.Exists(Path.Combine(app.Input, "bad_wm.png")));
                 foreach (ListViewItem row in app.F<Form5>("formLog").listView1.Items)
                     Assert.Equal(row.Text.EndsWith("bad.png") ? "error" : "marked", row.SubItems[2].Text);
+            }
+        }
+
+        [Fact]
+        public void ViewOpensTheFolderThatReceivedTheOutput()
+        {
+            using (App app = new App())
+            {
+                app.StandInOpener();
+                app.Picture("a.png", ImageFormat.Png);
+                app.OpenInput();
+                app.Run("toolBarButton1");
+                app.Click("button6");
+                Assert.Equal(app.Input, app.Opened());
+
+                app.Click("button7");
+                app.C<RadioButton>("radioButton3").Checked = true;
+                app.C<TextBox>("textBox15").Text = Path.Combine(app.Root, "out");
+                app.Click("button4");
+                app.Run("toolBarButton1");
+                app.Click("button6");
+                Assert.Equal(Path.Combine(app.Root, "out"), app.Opened());
+                Assert.True(app.Form.Visible);
             }
         }
     }

@@ -84,14 +84,8 @@ namespace MarkItNow.Tests
                 using (Graphics g = Graphics.FromImage(b)) g.Clear(Source);
                 b.Save(path, format);
             }
-            if (format == ImageFormat.Jpeg)
-            {
-                // libgdiplus writes no JFIF density and reads such a file back as 0 dpi, which
-                // Bitmap.SetResolution refuses: give it the 72 dpi of a camera's picture.
-                byte[] data = File.ReadAllBytes(path);
-                Array.Copy(new byte[] { 1, 0, 72, 0, 72 }, 0, data, 13, 5);
-                File.WriteAllBytes(path, data);
-            }
+            // libgdiplus stores no resolution in a JPEG or a BMP, and reads such a file back as
+            // 0 dpi.
             return path;
         }
 
@@ -115,6 +109,26 @@ namespace MarkItNow.Tests
             C<TextBox>("textBox19").Text = Input;
             C<CheckedListBox>("checkedListBox1").SelectedIndex = 0;
             Application.DoEvents();
+        }
+
+        /// <summary>Puts a stand-in xdg-open first on PATH that writes down its argument.</summary>
+        public void StandInOpener()
+        {
+            string bin = Path.Combine(Root, "bin");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"$0.tmp\" && mv \"$0.tmp\" \"$0.arg\"\n");
+            Process.Start("chmod", "+x \"" + Path.Combine(bin, "xdg-open") + "\"").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+        }
+
+        /// <summary>Waits for the stand-in xdg-open and gives the argument it was started with.</summary>
+        public string Opened()
+        {
+            string arg = Path.Combine(Root, "bin", "xdg-open.arg");
+            Until(() => File.Exists(arg));
+            string opened = File.ReadAllText(arg).TrimEnd('\n');
+            File.Delete(arg);
+            return opened;
         }
 
         public void Click(string name)

@@ -88,6 +88,18 @@ namespace MarkItNow.Tests
         }
 
         [Fact]
+        public void DonateOpensTheDonationPage()
+        {
+            using (App app = new App())
+            {
+                app.StandInOpener();
+                app.Click("button9");
+                Assert.Equal("http://www.donate-site.example/index.php?page=donations", app.Opened());
+                Assert.True(app.Form.Visible);
+            }
+        }
+
+        [Fact]
         public void TextPreviewDrawsTheTextAtTheChosenAnchor()
         {
             using (App app = new App())
