@@ -105,8 +105,11 @@ namespace MarkITNow
 				(isGraphic(e.Node.FullPath))
 				)
 			{
-				// Image.FromFile keeps the file open for as long as the Image is alive.
+				// Image.FromFile keeps the file open for as long as the Image is alive, so the
+				// previous picture is disposed once the new one is shown.
+				System.Drawing.Image old=this.pictureBox1.Picture;
 				this.pictureBox1.Picture = System.Drawing.Image.FromFile(e.Node.FullPath);
+				if(old!=null)old.Dispose();
 				this.currentFile=e.Node.FullPath;
 				toolTip2.SetToolTip(this.pictureBox1,currentFile); 
 			}
@@ -323,6 +326,7 @@ namespace MarkITNow
 			// Setting this text raises textBox4_TextChanged. Scrolled tells that handler to skip
 			// its own preview, because this handler already decides whether to preview.
 			this.textBox4.Text=((float)(((System.Windows.Forms.TrackBar)sender).Value*5)).ToString();
+			this.Scrolled=false;
 			if(checkBox1.Checked && this.bMouseUp)
 				this.ShowPreview();
 
@@ -390,6 +394,7 @@ namespace MarkITNow
 			this.MarkItString();
 			if(this.wm.bWaterMarkImage && this.checkBox1.Checked &&  this.checkBox3.Checked)
 				this.MarkItImage();
+			this.pictureBox1.Picture=this.wm.pictureBoxImage;
 		}
 
 		private void textBox3_TextChanged(object sender, System.EventArgs e)
@@ -405,6 +410,7 @@ namespace MarkITNow
 			this.MarkItString();
 			if(this.wm.bWaterMarkImage && this.checkBox1.Checked && this.checkBox3.Checked)
 				this.MarkItImage();
+			this.pictureBox1.Picture=this.wm.pictureBoxImage;
 		}
 
 		private void checkBox2_CheckedChanged(object sender, System.EventArgs e)
@@ -421,11 +427,16 @@ namespace MarkITNow
 										   "Pliki graficzne (*.jpg;*.gif;*.bmp;*.tiff;*.png)|*.jpg;*.jpeg;*.gif;*.bmp;*.png;*.tiff|All files (*.*)|*.*"}[language];
 			if(	fDialog.ShowDialog()!=System.Windows.Forms.DialogResult.Cancel)
 			{
+				// A file that is no picture leaves the watermark and its thumbnail as they were.
+				System.Drawing.Image img;
+				try
+				{img=System.Drawing.Image.FromFile(fDialog.FileName);}
+				catch
+				{return;}
 				try
 				{this.pictureBox2.Image.Dispose();}
 				catch{}
-				this.pictureBox2.Image=
-					System.Drawing.Image.FromFile(fDialog.FileName);
+				this.pictureBox2.Image=img;
 				// Images larger than the 104x88 thumbnail are stretched to fit it. Smaller images
 				// are shown centred at their actual size.
 				if(this.pictureBox2.Image.Width>104 || this.pictureBox2.Image.Height>88 )

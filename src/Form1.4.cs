@@ -321,10 +321,9 @@ namespace MarkITNow
 		private void textBox14_TextChanged(object sender, System.EventArgs e)
 		{
 			float isquareX=0;
-			// The fallback "1,0" parses as 1.0 only under a culture whose decimal separator is a
-			// comma; under other cultures it fails again and the later float.Parse returns early.
+			// The fallback "1" parses as 1.0 under every culture.
 			if(!float.TryParse(textBox14.Text,out isquareX))			
-			textBox14.Text="1,0";			
+			textBox14.Text="1";			
 			float iScaleImage;
 			try
 			{
@@ -345,7 +344,7 @@ namespace MarkITNow
 		{
 			float isquareY=0;
 			if(!float.TryParse(textBox16.Text,out isquareY))			
-			textBox16.Text="1,0";			
+			textBox16.Text="1";			
 			float iScaleImage;
 			try
 			{
@@ -508,12 +507,13 @@ namespace MarkITNow
             rect = new Rectangle(0, 0, this.Width - 1, this.Height - 1);
 
             Brush brush;
-            // The brush is never disposed, and a new one is created on every paint.
+            // A new brush is created on every paint and disposed after the fill.
             brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect,
               Color.Khaki, Color.White,
               System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
 
             e.Graphics.FillRectangle(brush, rect);
+            brush.Dispose();
             // end test                
         }
 
@@ -683,12 +683,13 @@ namespace MarkITNow
                 catch { }
                 try
                 {
-                    // If the new image fails to load, the method returns before currentFile and
-                    // the preview are updated, and the old picture has already been disposed.
+                    // If the new image fails to load, the placeholder takes the disposed picture's
+                    // place and the method returns before currentFile and the preview are updated.
                     pictureBox1.Picture = System.Drawing.Image.FromFile(filename);
                 }
                 catch
                 {
+                    pictureBox1.Picture = global::MarkItNOW.Properties.Resources.NoImage3;
                     return;
                 }
                 currentFile = filename;

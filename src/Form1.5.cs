@@ -798,8 +798,11 @@ namespace MarkITNow
             
 				if (wm.wmFileW.Length > 0)
 				{						
-					// Image.FromFile keeps the file locked for as long as the image is alive.
+					// Image.FromFile keeps the file locked for as long as the image is alive, so
+					// the previous one is disposed once the new one is shown.
+					Image old = pictureBox2.Image;
 					pictureBox2.Image =  System.Drawing.Image.FromFile(wm.wmFileW);
+					if (old != null) old.Dispose();
                     // Larger previews are stretched to fit the box, and smaller ones are centred
                     // at their own size. The 104 by 88 limit is taken to match the preview box.
                     if (pictureBox2.Image.Width > 104 || pictureBox2.Image.Height > 88)
@@ -839,8 +842,7 @@ namespace MarkITNow
 
 		/// <summary>
 		/// Returns the chosen path, or string.Empty when the dialog is cancelled. The extension is
-		/// taken as the last three characters, so a name like ".jpeg" gives "peg", and a name under
-		/// three characters throws.
+		/// the one after the name's last dot, so ".jpeg" gives "jpeg".
 		/// </summary>
 		private string OverWriteAsk(string fileName)
 		{
@@ -848,7 +850,7 @@ namespace MarkITNow
 				{"Save/Rename image file as..","Zmień nazwe na.."};
 			fld2.Title = s1[language];
 			fld2.FileName = fileName;
-			fld2.DefaultExt = fileName.Substring(fileName.Length - 3);
+			fld2.DefaultExt = Path.GetExtension(fileName).TrimStart('.');
 
 			fld2.Filter = "Image file (*." + fld2.DefaultExt + ")|*." + fld2.DefaultExt;
 
@@ -871,6 +873,7 @@ namespace MarkITNow
             Rectangle r = new Rectangle(0,0, Width-1, Height-1);
             System.Drawing.Brush b = new LinearGradientBrush(r, Color.Khaki, Color.White, LinearGradientMode.Horizontal);
             e.Graphics.FillRectangle (b, r);
+            b.Dispose();
         }
 
         private void collapsiblePanel5_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
@@ -1066,6 +1069,7 @@ namespace MarkITNow
             Rectangle r = new Rectangle(0,0, Width-1, Height-1);
             System.Drawing.Brush b = new LinearGradientBrush(r, Color.Khaki, Color.White, LinearGradientMode.Horizontal);
             e.Graphics.FillRectangle (b, r);
+            b.Dispose();
         }
         private void checkBox2_CheckedChanged_1(object sender, System.EventArgs e)
         {
@@ -1087,6 +1091,7 @@ namespace MarkITNow
             Rectangle r = new Rectangle(0,0, Width-1, Height-1);
             System.Drawing.Brush b = new LinearGradientBrush(r, Color.Khaki, Color.White, LinearGradientMode.Horizontal);
             e.Graphics.FillRectangle (b, r);
+            b.Dispose();
         }
 
         private void contextMenu2_Popup(object sender, System.EventArgs e)

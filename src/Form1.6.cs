@@ -421,6 +421,7 @@ namespace MarkITNow
 			Color.White,
 			System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal);
 			e.Graphics.FillRectangle(HBrush, rect);
+			HBrush.Dispose();
 		}
 
 		/// <summary>

@@ -17,8 +17,8 @@ namespace MarkITNow
         [STAThread]
         static void Main()
         {
-            mainForm = new Form1();
             Application.EnableVisualStyles();
+            mainForm = new Form1();
             Application.Run(mainForm);
         }
 

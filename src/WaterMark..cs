@@ -150,6 +150,10 @@ namespace MarkITNow
                System.Windows.Forms.MessageBoxButtons.OK,
                System.Windows.Forms.MessageBoxIcon.Asterisk);
                 bError = true;
+                if (bWaterMarkText == false)
+                    image.Dispose();
+                grPhoto.Dispose();
+                bmPhoto.Dispose();
                 return;
             }
             Image wmPicture = wmImg;
@@ -467,17 +471,19 @@ namespace MarkITNow
                 {
                     if (input.Substring(idx, len - idx).IndexOf("ap") >= 0)
                         bApSupport = true;
-                    // hh is adjusted only on the first tag that needs it, because the flag stays
-                    // set. Midnight shows as 00 AM.
+                    // The flag stays set, so later tags also take the 12-hour clock. hh is worked out
+                    // from the hour each time. Noon shows as 12 PM and midnight as 12 AM.
                     if (bApSupport == true)
                     {
-                        if (hh >= 12)
+                        if (d.Hour >= 12)
                         {
-                            hh = hh - 12;
+                            hh = d.Hour - 12;
                             ap = "PM";
                         }
                         else
                             ap = "AM";
+                        if (hh == 0)
+                            hh = 12;
                     }
                     // Single letters are replaced in turn. The "m" in "AM" or "PM" is not yet
                     // present because ap is substituted afterwards.
@@ -580,7 +586,9 @@ namespace MarkITNow
                     if (bitmap.GetPixel(i, 0).R != 255)
                         break;
                 }
+                imggraphics.Dispose();
             }
+            bitmap.Dispose();
             return width;
         }
 
@@ -620,12 +628,14 @@ namespace MarkITNow
             do
             {
                 cs++;
+                if (tempFont != null)
+                    tempFont.Dispose();
                 tempFont = new Font(f.FontFamily, GuessSize, f.Style,
                     f.Unit, f.GdiCharSet, f.GdiVerticalFont);
 
                 testStringSize = grPhoto.MeasureString(text, tempFont);
-                // Each probe's font is kept as the result whether or not it fits. Earlier probe
-                // fonts are never disposed.
+                // Each probe's font is kept as the result whether or not it fits. The probe before
+                // it is disposed at the top of the loop.
                 lastGoodFont = tempFont;
                 if (testStringSize.Width < (float)Width * (float)Scale / 100)
                 {
@@ -652,7 +662,7 @@ namespace MarkITNow
         /// <summary>
         /// Renders wmString onto the photo from srcFileW, stores the result in wmBitmap, and
         /// optionally saves it. Saving is skipped when a picture watermark will follow, so
-        /// MarkImage writes the final file. The loaded photo becomes orgImage for that later pass.
+        /// MarkImage writes the final file. The marked photo becomes orgImage for that later pass.
         /// </summary>
         public void MarkString(ImageFormat imgFormat)
         {
@@ -703,14 +713,14 @@ namespace MarkITNow
             Graphics graphics = Graphics.FromImage(bitmap);
 
             // The room available runs along the text's direction: horizontal text uses width less
-            // the fAlignH margin, vertical text uses height less fAlignV.
+            // the fAlignV margin, vertical text uses height less fAlignH, as the anchors place them.
             if (rotateText % 180 == 0)
             {
-                wmFontW = GetScaledFontSize(graphics, wmString, image.Width - (int)(aText.fAlignH * (float)image.Width), scalenum, wmFontW, scaletype);
+                wmFontW = GetScaledFontSize(graphics, wmString, image.Width - (int)(aText.fAlignV * (float)image.Width), scalenum, wmFontW, scaletype);
             }
             else
             {
-                wmFontW = GetScaledFontSize(graphics, wmString, image.Height - (int)(aText.fAlignV * (float)image.Height), scalenum, wmFontW, scaletype);
+                wmFontW = GetScaledFontSize(graphics, wmString, image.Height - (int)(aText.fAlignH * (float)image.Height), scalenum, wmFontW, scaletype);
             }
 
             SizeF size = graphics.MeasureString(wmString, wmFontW);
@@ -886,16 +896,15 @@ namespace MarkITNow
                 pictureBoxImage.Dispose();
             }
             catch { }
-            // The preview gets its own copy. bitmap is disposed next, which leaves wmBitmap
-            // referring to a disposed image.
+            // The preview gets its own copy. bitmap stays as wmBitmap and becomes orgImage, so a
+            // picture watermark that follows is drawn over the text.
             pictureBoxImage = new Bitmap((Image)bitmap);
-            bitmap.Dispose();
+            orgImage = bitmap;
             graphics.Dispose();
             image.Dispose();
             semiTransBrush.Dispose();
             graphics.Dispose();
             image.Dispose();
-            bitmap.Dispose();
 
         }
 
@@ -944,7 +953,9 @@ namespace MarkITNow
                 wmBitmap = bitmap;
                 if (saveFile)
                 {
-                    bitmap.Save(dstFile);
+                    string ext = Path.GetExtension(dstFile).ToLower();
+                    bitmap.Save(dstFile, ext == ".jpg" || ext == ".jpeg" ? ImageFormat.Jpeg : ext == ".bmp" ? ImageFormat.Bmp
+                        : ext == ".gif" ? ImageFormat.Gif : ext == ".tif" || ext == ".tiff" ? ImageFormat.Tiff : ImageFormat.Png);
                 }
                 graphics.Dispose();
                 image.Dispose();

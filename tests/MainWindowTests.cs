@@ -115,6 +115,12 @@ namespace MarkItNow.Tests
                 shown = app.C<QAlbum.ScalablePictureBox>("pictureBox1").Picture;
                 Assert.Equal(0, App.Changed(shown, new Rectangle(0, 0, 100, 60)));
                 Assert.True(App.Changed(shown, new Rectangle(180, 135, 60, 25)) > 0);
+
+                File.WriteAllText(Path.Combine(app.Input, "bad.png"), "not a picture");
+                app.C<ComboBox>("comboBox4").SelectedIndex = 4;
+                CheckedListBox list = app.C<CheckedListBox>("checkedListBox1");
+                list.SelectedIndex = list.Items.IndexOf("bad.png");
+                Assert.True(app.C<QAlbum.ScalablePictureBox>("pictureBox1").Picture.Width > 0);
             }
         }
 
@@ -125,6 +131,9 @@ namespace MarkItNow.Tests
             {
                 app.Picture("a.png", ImageFormat.Png);
                 app.C<CheckBox>("checkBox2").Checked = false;
+                app.C<TextBox>("textBox14").Text = "x";
+                app.C<TextBox>("textBox16").Text = "y";
+                Assert.Equal(new PointF(1f, 1f), new PointF(app.Form.wm.imageScaleX, app.Form.wm.imageScaleY));
                 app.OpenInput();
                 app.ChooseMark();
 
@@ -133,6 +142,13 @@ namespace MarkItNow.Tests
                 Assert.Equal(Color.Red.ToArgb(), shown.GetPixel(220, 145).ToArgb());
                 Assert.Equal(App.Source.ToArgb(), shown.GetPixel(195, 125).ToArgb());
                 Assert.Equal(App.Source.ToArgb(), shown.GetPixel(10, 10).ToArgb());
+
+                string bad = Path.Combine(app.Root, "bad.png");
+                File.WriteAllText(bad, "not a picture");
+                App.AnswerFileDialog(bad);
+                app.Click("button10");
+                Assert.Equal(new Size(40, 30), app.C<PictureBox>("pictureBox2").Image.Size);
+                Assert.Equal(Path.Combine(app.Root, "mark.png"), app.Form.wm.wmFileW);
             }
         }
 

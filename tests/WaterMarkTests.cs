@@ -46,9 +46,49 @@ namespace MarkItNow.Tests
         [Fact]
         public void TimeTagTakesTheTwelveHourClockWhereverApStands()
         {
-            string t = Expand("$datetime[ap h]");
-            Assert.Matches("^(AM|PM) (0\\d|1[01])$", t);
+            File.SetLastWriteTime(wm.srcFileW, new DateTime(2024, 3, 7, 12, 5, 9));
+            Assert.Equal("PM 12:05", Expand("$fmodtime[ap h:m]"));
             Assert.Matches("^\\d\\d:\\d\\d:\\d\\d$", Expand("$datetime[h:m:s]"));
+        }
+
+        [Fact]
+        public void TextAndPictureMarksAreWrittenToOneFile()
+        {
+            wm.wmFileW = Path.Combine(folder, "mark.png");
+            using (Bitmap b = new Bitmap(20, 10))
+            {
+                using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.Red);
+                b.Save(wm.wmFileW, ImageFormat.Png);
+            }
+            wm.aImage.aType = 4;
+            wm.imgTrans = 1f;
+            wm.wmColorW = Color.White;
+            wm.wmString = "Text";
+            wm.bWaterMarkText = wm.bWaterMarkImage = wm.bSaveFile = true;
+            wm.MarkString(ImageFormat.Png);
+            Assert.Equal(200, wm.wmBitmap.Width);
+            Assert.False(File.Exists(wm.dstFileW));
+
+            wm.MarkImage(ImageFormat.Png);
+            Assert.False(wm.bError);
+            using (Bitmap output = new Bitmap(wm.dstFileW))
+            {
+                Assert.Equal(Color.Red.ToArgb(), output.GetPixel(195, 95).ToArgb());
+                int text = 0;
+                for (int x = 0; x < 40; x++)
+                    for (int y = 0; y < 20; y++)
+                        if (output.GetPixel(x, y).R > 128) text++;
+                Assert.True(text > 0);
+            }
+        }
+
+        [Fact]
+        public void SimpleConstructorSavesInTheFormatOfTheName()
+        {
+            string jpg = Path.Combine(folder, "simple.jpg");
+            WaterMark simple = new WaterMark(wm.srcFileW, jpg, new Point(1, 1), wm.wmFontW, Color.White, "x", new WmOptions(), true);
+            Assert.False(simple.bError);
+            using (Image saved = Image.FromFile(jpg)) Assert.Equal(ImageFormat.Jpeg, saved.RawFormat);
         }
 
         [Fact]
