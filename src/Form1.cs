@@ -214,7 +214,7 @@ namespace MarkITNow
             currentFile = "";
             trans = 135;
             // The label starts at 50 %, independent of trans = 135.
-            textBox4.Text = (50).ToString() + " %";
+            textBox4.Text = "50 %";
             trackBar1.Scroll += new EventHandler(trackBar1_Scroll);
             fontDialog = new System.Windows.Forms.FontDialog();
             bAutoRefresh = true;
@@ -224,7 +224,7 @@ namespace MarkITNow
             wm.bWaterMarkText = true;
             wm.aText = new Anchor();
             wm.aText.aType = AnchorType.TopLeft;
-            wm.aText.fAlignH = 0f; wm.aText.fAlignH = 0f;
+            wm.aText.fAlignV = 0f; wm.aText.fAlignH = 0f;
             wm.scaletype = 1; wm.scalenum = 100;
             wm.aImage = new Anchor();
             wm.aImage.aType = AnchorType.TopLeft;
@@ -273,8 +273,8 @@ namespace MarkITNow
             // existence probe. The catch creates the folder and marks this as the first run.
             try
             {
-                System.IO.DirectoryInfo infoZw = new System.IO.DirectoryInfo(strHomeDirectory);
-                infoZw.GetFiles();
+                System.IO.DirectoryInfo homeFolder = new System.IO.DirectoryInfo(strHomeDirectory);
+                homeFolder.GetFiles();
             }
             catch
             {
@@ -289,7 +289,7 @@ namespace MarkITNow
                 Rectangle r = Screen.PrimaryScreen.Bounds;
                 // Screens narrower than 923 or shorter than 693 pixels get window scaling turned
                 // on by default.
-                if( r.Width < 923 || Screen.PrimaryScreen.Bounds.Height < 693 )
+                if( r.Width < 923 || r.Height < 693 )
                 {
                     formPreferences.checkBox3.Checked = true;
                     MessageBox.Show("Low screen resolution detected. Mark It Now will scale the application to fit your screen width and height.\nYou can turn this option off by check off 'Scale window' in the preferences.", "Low resolution", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -344,38 +344,38 @@ namespace MarkITNow
             formPreferences.language = language;
             wm.language = language;
 
-            MenuItem[] mf1 = new MenuItem[2];
-            MenuItem[] mf2 = new MenuItem[2];
+            MenuItem[] saveItems = new MenuItem[2];
+            MenuItem[] loadItems = new MenuItem[2];
 
-            mf1[0] = new MenuItem();
+            saveItems[0] = new MenuItem();
             // Each text pair is indexed by language, where 0 is English and 1 is Polish. Any other
             // value throws IndexOutOfRangeException here.
-            string[] miZw = new string[2];
-            miZw[0] = "Save as default"; miZw[1] = "Zapisz jako domyślny";
-            mf1[0].Text = (miZw)[language];
-            mf1[0].Index = 0;
-            mf1[0].Click += new EventHandler(Form1_Click_1);
+            string[] saveDefaultTexts = new string[2];
+            saveDefaultTexts[0] = "Save as default"; saveDefaultTexts[1] = "Zapisz jako domyślny";
+            saveItems[0].Text = saveDefaultTexts[language];
+            saveItems[0].Index = 0;
+            saveItems[0].Click += new EventHandler(Form1_Click_1);
 
-            mf1[1] = new MenuItem();
-            string[] miZw2 = new string[2];
-            miZw2[0] = "Save as ..."; miZw2[1] = "Zapisz jako ...";
-            mf1[1].Text = (miZw2)[language];
-            mf1[1].Index = 1;
-            mf1[1].Click += new EventHandler(Form1_Click_2);
+            saveItems[1] = new MenuItem();
+            string[] saveAsTexts = new string[2];
+            saveAsTexts[0] = "Save as ..."; saveAsTexts[1] = "Zapisz jako ...";
+            saveItems[1].Text = saveAsTexts[language];
+            saveItems[1].Index = 1;
+            saveItems[1].Click += new EventHandler(Form1_Click_2);
 
-            mf2[0] = new MenuItem();
-            string[] miZw3 = new string[2];
-            miZw3[0] = "Load default file"; miZw3[1] = "Załaduj domyslny plik";
-            mf2[0].Text = (miZw3)[language];
-            mf2[0].Index = 0;
-            mf2[0].Click += new EventHandler(Form1_Click_11);
+            loadItems[0] = new MenuItem();
+            string[] loadDefaultTexts = new string[2];
+            loadDefaultTexts[0] = "Load default file"; loadDefaultTexts[1] = "Załaduj domyslny plik";
+            loadItems[0].Text = loadDefaultTexts[language];
+            loadItems[0].Index = 0;
+            loadItems[0].Click += new EventHandler(Form1_Click_11);
 
-            mf2[1] = new MenuItem();
-            string[] miZw4 = new string[2];
-            miZw4[0] = "Load file ..."; miZw4[1] = "Załaduj plik ...";
-            mf2[1].Text = (miZw4)[language];
-            mf2[1].Index = 1;
-            mf2[1].Click += new EventHandler(Form1_Click_22);
+            loadItems[1] = new MenuItem();
+            string[] loadFileTexts = new string[2];
+            loadFileTexts[0] = "Load file ..."; loadFileTexts[1] = "Załaduj plik ...";
+            loadItems[1].Text = loadFileTexts[language];
+            loadItems[1].Index = 1;
+            loadItems[1].Click += new EventHandler(Form1_Click_22);
             // Any nonzero language falls through to Polish.
             if( language == 0 ) SetLang();
             else
@@ -387,8 +387,8 @@ namespace MarkITNow
 
             // contextMenu2 holds the save items and contextMenu1 the load items. The Index values
             // set above order them inside each menu.
-            contextMenu2.MenuItems.AddRange(mf1);
-            contextMenu1.MenuItems.AddRange(mf2);
+            contextMenu2.MenuItems.AddRange(saveItems);
+            contextMenu1.MenuItems.AddRange(loadItems);
         }
 
         /// <summary>
@@ -535,11 +535,11 @@ namespace MarkITNow
 
             // Panel icons shrink to 75 % to match the smaller title font. collapsiblePanel3 and
             // collapsiblePanel7 keep their images at full size.
-            collapsiblePanel2.Image = (System.Drawing.Image)ScaleByPercent(collapsiblePanel2.Image, 75);
-            collapsiblePanel1.Image = (System.Drawing.Image)ScaleByPercent(collapsiblePanel1.Image, 75);
-            collapsiblePanel4.Image = (System.Drawing.Image)ScaleByPercent(collapsiblePanel4.Image, 75);
-            collapsiblePanel5.Image = (System.Drawing.Image)ScaleByPercent(collapsiblePanel5.Image, 75);
-            collapsiblePanel6.Image = (System.Drawing.Image)ScaleByPercent(collapsiblePanel6.Image, 75);
+            collapsiblePanel2.Image = ScaleByPercent(collapsiblePanel2.Image, 75);
+            collapsiblePanel1.Image = ScaleByPercent(collapsiblePanel1.Image, 75);
+            collapsiblePanel4.Image = ScaleByPercent(collapsiblePanel4.Image, 75);
+            collapsiblePanel5.Image = ScaleByPercent(collapsiblePanel5.Image, 75);
+            collapsiblePanel6.Image = ScaleByPercent(collapsiblePanel6.Image, 75);
             pictureBox1.Picture = ScaleByPercent(pictureBox1.Picture, 75);
             // Scale is cumulative, so each call to formLog.Scale shrinks the log form by
             // size_ratio again.
