@@ -443,8 +443,7 @@ namespace MarkITNow
 			this.toolBarButton3.Enabled = false;
 			// StartWM runs on its own thread so the form keeps handling Stop and painting while
 			// images are processed.
-			var threadParameters = new ThreadStart(StartWM);
-			var thread = new Thread(threadParameters);
+			var thread = new Thread(new ThreadStart(StartWM));
 			// bStop must be cleared before the thread starts, or StartWM could read a true left by
 			// the last Stop and return at once.
 			this.bStop = false;
@@ -470,8 +469,7 @@ namespace MarkITNow
 		private void toolBarButton3_Click(object sender, EventArgs e)
 		{
 			DisableMod(true);
-			var threadParameters = new ThreadStart(StartWM);
-			var thread = new Thread(threadParameters);
+			var thread = new Thread(new ThreadStart(StartWM));
 			this.bStop = false;
 			this.toolBarButton3.Enabled = false;
 			this.collapsiblePanel7.Visible = true;
@@ -485,15 +483,15 @@ namespace MarkITNow
 
 		private void toolBarButton6_Click(object sender, EventArgs e)
 		{
-			string[] text1 = { "WaterMark settings were succesfuly saved.", "Ustawienia znakowania zostaly pomyślne zapisane." };
-			string[] text2 = { "Settings saved.", "Ustawienia zapisane." };
+			string[] messages = { "WaterMark settings were succesfuly saved.", "Ustawienia znakowania zostaly pomyślne zapisane." };
+			string[] captions = { "Settings saved.", "Ustawienia zapisane." };
 			// SaveConfig runs first, and the confirmation box appears only when saving succeeds
 			// and checkBox4 in the preferences form is ticked.
 			if (SaveConfig() && formPreferences.checkBox4.Checked)
 			{
 				// language indexes the message pair: 0 for English, 1 for Polish. Any other value
 				// throws IndexOutOfRangeException.
-				MessageBox.Show(text1[this.language], text2[this.language], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(messages[this.language], captions[this.language], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 		}
 
@@ -504,13 +502,13 @@ namespace MarkITNow
 
 		private void toolBarButton8_Click(object sender, EventArgs e)
 		{
-			string[] text1 = { "WaterMark settings were succesfuly loaded.", "Ustawienia znakowania zostaly pomyślne załadowane" };
+			string[] messages = { "WaterMark settings were succesfuly loaded.", "Ustawienia znakowania zostaly pomyślne załadowane" };
 
 
-			string[] text2 = { "Settings loaded.", "Ustawienia załadowane." };
+			string[] captions = { "Settings loaded.", "Ustawienia załadowane." };
 			if (this.ReadConfig() && formPreferences.checkBox4.Checked)
 			{
-				MessageBox.Show(text1[this.language], text2[this.language], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(messages[this.language], captions[this.language], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 		}
 
@@ -571,11 +569,11 @@ namespace MarkITNow
 		/// </summary>
 		private void Form1_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			string[] text1 = { "You cannot close the application while processing images.\nPlease \"STOP\" the processing or wait for the images being processed.", "Nie możesz zakmnąć aplikacji podczas przetwarzania obrazów.\nZatrzymaj proces znakowania, lub poczekaj do jego końca." };
-			string[] text2 = { "Warning", "Ostrzeżenie" };
+			string[] messages = { "You cannot close the application while processing images.\nPlease \"STOP\" the processing or wait for the images being processed.", "Nie możesz zakmnąć aplikacji podczas przetwarzania obrazów.\nZatrzymaj proces znakowania, lub poczekaj do jego końca." };
+			string[] captions = { "Warning", "Ostrzeżenie" };
 			if (bProcessing)
 			{
-				MessageBox.Show(text1[this.language], text2[this.language], MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(messages[this.language], captions[this.language], MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				e.Cancel = true;
 			}
 		}
@@ -609,37 +607,37 @@ namespace MarkITNow
 		#region Adjusting watermark value
 		/// <summary>
 		/// Maps each list position to an angle, running from 270 down to -270 in steps of 90; index
-		/// 3 gives 0. With no selection (-1) or an index past 6, num stays 0.
+		/// 3 gives 0. With no selection (-1) or an index past 6, angle stays 0.
 		/// </summary>
 		private void comboBox5_SelectedIndexChanged(object sender, EventArgs e)
 		{
 
-			int num = 0;
+			int angle = 0;
 			switch (this.comboBox5.SelectedIndex)
 			{
 				case 0:
-					num = 270;
+					angle = 270;
 					break;
 				case 1:
-					num = 180;
+					angle = 180;
 					break;
 				case 2:
-					num = 90;
+					angle = 90;
 					break;
 				case 3:
-					num = 0;
+					angle = 0;
 					break;
 				case 4:
-					num = -90;
+					angle = -90;
 					break;
 				case 5:
-					num = -180;
+					angle = -180;
 					break;
 				case 6:
-					num = -270;
+					angle = -270;
 					break;
 			}
-			this.textBox12.Text = num.ToString();
+			this.textBox12.Text = angle.ToString();
 		}
 
 		/// <summary>
@@ -647,32 +645,32 @@ namespace MarkITNow
 		/// </summary>
 		private void comboBox6_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			int num = 0;
+			int angle = 0;
 			switch (this.comboBox6.SelectedIndex)
 			{
 				case 0:
-					num = 270;
+					angle = 270;
 					break;
 				case 1:
-					num = 180;
+					angle = 180;
 					break;
 				case 2:
-					num = 90;
+					angle = 90;
 					break;
 				case 3:
-					num = 0;
+					angle = 0;
 					break;
 				case 4:
-					num = -90;
+					angle = -90;
 					break;
 				case 5:
-					num = -180;
+					angle = -180;
 					break;
 				case 6:
-					num = -270;
+					angle = -270;
 					break;
 			}
-			this.textBox13.Text = num.ToString();
+			this.textBox13.Text = angle.ToString();
 
 
 		}
