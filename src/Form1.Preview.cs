@@ -62,7 +62,7 @@ namespace MarkITNow
 		private void treeView1_BeforeExpand(object sender, System.Windows.Forms.TreeViewCancelEventArgs e)
 		{
 			// Get the node that raised the event
-			System.Windows.Forms.TreeView lView = (System.Windows.Forms.TreeView) sender;
+			System.Windows.Forms.TreeView treeView = (System.Windows.Forms.TreeView) sender;
 			// Node FullPath is used as a file-system path, so node texts joined by the tree's
 			// separator must form a real path.
 			System.Windows.Forms.TreeNode selectedNode = e.Node;
@@ -78,7 +78,7 @@ namespace MarkITNow
 		}
 		private void treeView1_Click(object sender, System.EventArgs e)
 		{
-			System.Windows.Forms.TreeView lView = (System.Windows.Forms.TreeView) sender;
+			System.Windows.Forms.TreeView treeView = (System.Windows.Forms.TreeView) sender;
 		}
 		/// <summary>
 		/// The match is on file extension only and ignores case, for example "PHOTO.JPG". TIFF
@@ -223,7 +223,7 @@ namespace MarkITNow
 			wm.bSaveFile=true;
 			// trackBar2 runs from 0 to 20, so imgTrans runs from 1.0 down to 0.0. For example, 5
 			// gives 0.75.
-			wm.imgTrans=1.0f-((float)this.trackBar2.Value)/20.0f;
+			wm.imgTrans=1.0f-this.trackBar2.Value/20.0f;
 			wm.MarkImage(this.GetImageFormat());
 		}
 		public void MarkItImage()
@@ -234,7 +234,7 @@ namespace MarkITNow
 			{return;
 			}	
 			wm.bSaveFile=false;
-			wm.imgTrans=1.0f-((float)this.trackBar2.Value)/20.0f;
+			wm.imgTrans=1.0f-this.trackBar2.Value/20.0f;
 			this.wm.MarkImage(this.GetImageFormat());
 			this.textBox7.Text=wm.imagePointW.X.ToString();
 			this.textBox6.Text=wm.imagePointW.Y.ToString();
@@ -276,7 +276,7 @@ namespace MarkITNow
 			// from wm.srcFileW and sets bSaveFile, so the result is written out rather than only
 			// previewed.
 			trans=255-(int)(12.75*trackBar1.Value);
-			wm.wmColorW= System.Drawing.Color.FromArgb(trans,(int)wm.wmColorW.R,(int)wm.wmColorW.G,(int)wm.wmColorW.B);
+			wm.wmColorW= System.Drawing.Color.FromArgb(trans,wm.wmColorW.R,wm.wmColorW.G,wm.wmColorW.B);
 			wm.MarkString(this.GetImageFormat());
 		}
 
@@ -310,7 +310,7 @@ namespace MarkITNow
 			wm.wmString=textBox1.Text;
 // do color stuff here	
 			trans=255-(int)(12.75*trackBar1.Value);
-			wm.wmColorW= System.Drawing.Color.FromArgb(trans,(int)wm.wmColorW.R,(int)wm.wmColorW.G,(int)wm.wmColorW.B);
+			wm.wmColorW= System.Drawing.Color.FromArgb(trans,wm.wmColorW.R,wm.wmColorW.G,wm.wmColorW.B);
 			wm.MarkString(this.GetImageFormat());
 			// MarkString can move the point. Writing it back to the boxes raises their TextChanged
 			// handlers, and bPointModified tells the first of those handlers to skip re-marking.
@@ -325,7 +325,7 @@ namespace MarkITNow
 			this.Scrolled=true;
 			// Setting this text raises textBox4_TextChanged. Scrolled tells that handler to skip
 			// its own preview, because this handler already decides whether to preview.
-			this.textBox4.Text=((float)(((System.Windows.Forms.TrackBar)sender).Value*5)).ToString();
+			this.textBox4.Text=(((System.Windows.Forms.TrackBar)sender).Value*5).ToString();
 			this.Scrolled=false;
 			if(checkBox1.Checked && this.bMouseUp)
 				this.ShowPreview();
@@ -340,14 +340,14 @@ namespace MarkITNow
 				this.textBox4.Text="0";
 			}
 			System.Windows.Forms.TextBox txb=(System.Windows.Forms.TextBox)sender;
-			int numb;
-			string t=txb.Text.TrimEnd(new char[]{'%'}).TrimEnd(new char[]{' '});
-			if(t.Length<=0)return;
+			int step;
+			string trimmedText=txb.Text.TrimEnd(new char[]{'%'}).TrimEnd(new char[]{' '});
+			if(trimmedText.Length<=0)return;
 			try
 			{
 				// Integer division maps a percentage onto a trackbar step. For example, 37 becomes
 				// 7, which the slider shows as 35.
-				numb=((int.Parse(t))/5);
+				step=int.Parse(trimmedText)/5;
 			}
 			catch
 			{
@@ -355,17 +355,17 @@ namespace MarkITNow
 			}
 			// The result is clamped to the trackbar's 0..20 range before it is assigned, so the
 			// Value setter cannot throw.
-			if(numb>20)
+			if(step>20)
 			{
-				numb=20;
-				this.textBox4.Text=(numb*5).ToString();
+				step=20;
+				this.textBox4.Text=(step*5).ToString();
 			}
-			if(numb<0)
+			if(step<0)
 			{
-				numb=0;
-				this.textBox4.Text=(numb*5).ToString();
+				step=0;
+				this.textBox4.Text=(step*5).ToString();
 			}
-			this.trackBar1.Value=numb;
+			this.trackBar1.Value=step;
 			if(!this.checkBox1.Checked)return;
 			
 			if(!this.checkBox2.Checked) return;
@@ -480,7 +480,7 @@ namespace MarkITNow
 			this.Scrolled2=true;
 			// Setting this text raises textBox5_TextChanged. Scrolled2 suppresses that handler's
 			// preview.
-			this.textBox5.Text=((float)(((System.Windows.Forms.TrackBar)sender).Value*5)).ToString();
+			this.textBox5.Text=(((System.Windows.Forms.TrackBar)sender).Value*5).ToString();
 			if(currentFile.Length==0)return;
 			if(checkBox1.Checked && this.bMouseUp2)
 				this.ShowPreview();
@@ -495,29 +495,29 @@ namespace MarkITNow
 				this.textBox5.Text="0";
 			}
 			System.Windows.Forms.TextBox txb=(System.Windows.Forms.TextBox)sender;
-			int numb;
-			string t=txb.Text.TrimEnd(new char[]{'%'}).TrimEnd(new char[]{' '});
-			if(t.Length<=0)return;
+			int step;
+			string trimmedText=txb.Text.TrimEnd(new char[]{'%'}).TrimEnd(new char[]{' '});
+			if(trimmedText.Length<=0)return;
 			try
 			{
 				// As with textBox4, a percentage becomes a step from 0 to 20 by dividing by 5.
-				numb=((int.Parse(t))/5);
+				step=int.Parse(trimmedText)/5;
 			}
 			catch
 			{
 				return;
 			}
-			if(numb>20)
+			if(step>20)
 			{
-				numb=20;
-				this.textBox5.Text=(numb*5).ToString() + " %";
+				step=20;
+				this.textBox5.Text=(step*5).ToString() + " %";
 			}
-			if(numb<0)
+			if(step<0)
 			{
-				numb=0;
-				this.textBox5.Text=(numb*5).ToString()+" %";
+				step=0;
+				this.textBox5.Text=(step*5).ToString()+" %";
 			}
-			this.trackBar2.Value=numb;
+			this.trackBar2.Value=step;
 			if(this.Scrolled2)
 			{
 				this.Scrolled2=false;
@@ -529,14 +529,14 @@ namespace MarkITNow
 
 		private void textBox7_TextChanged(object sender, System.EventArgs e)
 		{
-			int ix=0;
+			int coordinate=0;
 			try
 			{
-				if(!int.TryParse(this.textBox7.Text,out ix))
+				if(!int.TryParse(this.textBox7.Text,out coordinate))
 				{this.textBox7.Text="0";}
 				// Non-numeric or non-positive coordinates are reset to "0". That assignment raises
 				// this handler once more with valid text.
-				if(ix<=0)
+				if(coordinate<=0)
 				{this.textBox7.Text="0";}
 			}
 			catch
@@ -549,12 +549,12 @@ namespace MarkITNow
 
 		private void textBox6_TextChanged(object sender, System.EventArgs e)
 		{
-			int ix=0;
+			int coordinate=0;
 			try
 			{
-				if(!int.TryParse(this.textBox6.Text,out ix))
+				if(!int.TryParse(this.textBox6.Text,out coordinate))
 				{this.textBox6.Text="0";}
-				if(ix<=0)
+				if(coordinate<=0)
 				{this.textBox6.Text="0";}
 			}
 			catch
@@ -627,12 +627,12 @@ namespace MarkITNow
 				this.textBox8.Text="0";
 			}
 			System.Windows.Forms.TextBox txb=(System.Windows.Forms.TextBox)sender;
-			int numb;
-			string t=txb.Text.TrimEnd(new char[]{'%'}).TrimEnd(new char[]{' '});
-			if(t.Length<=0)return;
+			int percent;
+			string trimmedText=txb.Text.TrimEnd(new char[]{'%'}).TrimEnd(new char[]{' '});
+			if(trimmedText.Length<=0)return;
 			try
 			{
-				numb=(int.Parse(t));
+				percent=int.Parse(trimmedText);
 			}
 			catch
 			{
@@ -640,17 +640,17 @@ namespace MarkITNow
 			}
 			// Margins are clamped to 0..100 and stored as a fraction from 0 to 1. For example, 25
 			// gives 0.25.
-			if(numb>100)
+			if(percent>100)
 			{
-				numb=100;
-				this.textBox8.Text=numb.ToString() + " %";
+				percent=100;
+				this.textBox8.Text=percent.ToString() + " %";
 			}
-			if(numb<0)
+			if(percent<0)
 			{
-				numb=0;
-				this.textBox8.Text=numb.ToString()+" %";
+				percent=0;
+				this.textBox8.Text=percent.ToString()+" %";
 			}
-			wm.aImage.fAlignV=numb/100.0f;
+			wm.aImage.fAlignV=percent/100.0f;
 			if(this.checkBox1.Checked)
 				this.ShowPreview();
 		}
@@ -663,28 +663,28 @@ namespace MarkITNow
 				this.textBox9.Text="0";
 			}
 			System.Windows.Forms.TextBox txb=(System.Windows.Forms.TextBox)sender;
-			int numb;
-			string t=txb.Text.TrimEnd(new char[]{'%'}).TrimEnd(new char[]{' '});
-			if(t.Length<=0)return;
+			int percent;
+			string trimmedText=txb.Text.TrimEnd(new char[]{'%'}).TrimEnd(new char[]{' '});
+			if(trimmedText.Length<=0)return;
 			try
 			{
-				numb=(int.Parse(t));
+				percent=int.Parse(trimmedText);
 			}
 			catch
 			{
 				return;
 			}
-			if(numb>100)
+			if(percent>100)
 			{
-				numb=100;
-				this.textBox9.Text=numb.ToString() + " %";
+				percent=100;
+				this.textBox9.Text=percent.ToString() + " %";
 			}
-			if(numb<0)
+			if(percent<0)
 			{
-				numb=0;
-				this.textBox9.Text=numb.ToString()+" %";
+				percent=0;
+				this.textBox9.Text=percent.ToString()+" %";
 			}
-			wm.aImage.fAlignH=numb/100.0f;
+			wm.aImage.fAlignH=percent/100.0f;
 			if(this.checkBox1.Checked)
 				this.ShowPreview();
 		}
@@ -729,28 +729,28 @@ namespace MarkITNow
 				this.textBox11.Text="0";
 			}
 			System.Windows.Forms.TextBox txb=(System.Windows.Forms.TextBox)sender;
-			int numb;
-			string t=txb.Text.TrimEnd(new char[]{'%'}).TrimEnd(new char[]{' '});
-			if(t.Length<=0)return;
+			int percent;
+			string trimmedText=txb.Text.TrimEnd(new char[]{'%'}).TrimEnd(new char[]{' '});
+			if(trimmedText.Length<=0)return;
 			try
 			{
-				numb=(int.Parse(t));
+				percent=int.Parse(trimmedText);
 			}
 			catch
 			{
 				return;
 			}
-			if(numb>100)
+			if(percent>100)
 			{
-				numb=100;
-				this.textBox11.Text=numb.ToString() + " %";
+				percent=100;
+				this.textBox11.Text=percent.ToString() + " %";
 			}
-			if(numb<0)
+			if(percent<0)
 			{
-				numb=0;
-				this.textBox11.Text=numb.ToString()+" %";
+				percent=0;
+				this.textBox11.Text=percent.ToString()+" %";
 			}
-			wm.aText.fAlignV=numb/100.0f;
+			wm.aText.fAlignV=percent/100.0f;
 			if(this.checkBox1.Checked)
 				this.ShowPreview();
 		}
@@ -800,10 +800,10 @@ namespace MarkITNow
 			child=xmln.CreateElement("","Font","");
 				xmln.ChildNodes[1].ChildNodes[0].AppendChild(child);
 			child=xmln.CreateElement("","Type","");
-				string data_path=string.Empty;
-				System.ComponentModel.TypeConverter tc=System.ComponentModel.TypeDescriptor.GetConverter(typeof(System.Drawing.Font));
-				data_path=tc.ConvertToString(this.fontDialog.Font);
-				child.AppendChild(xmln.CreateTextNode(data_path));
+				string fontText=string.Empty;
+				System.ComponentModel.TypeConverter fontConverter=System.ComponentModel.TypeDescriptor.GetConverter(typeof(System.Drawing.Font));
+				fontText=fontConverter.ConvertToString(this.fontDialog.Font);
+				child.AppendChild(xmln.CreateTextNode(fontText));
 			// Type and Color go inside Font (index 2), so they do not change the MarkText indexes.
 			xmln.ChildNodes[1].ChildNodes[0].ChildNodes[2].AppendChild(child);
 
@@ -814,12 +814,12 @@ namespace MarkITNow
 			try 
 			{
 				
-				System.Drawing.Color c = this.cDialog.Color;
+				System.Drawing.Color color = this.cDialog.Color;
 		
-				System.ComponentModel.TypeConverter cConverter = System.ComponentModel.TypeDescriptor.GetConverter(c); 
+				System.ComponentModel.TypeConverter colorConverter = System.ComponentModel.TypeDescriptor.GetConverter(color); 
 				
-				string dataX = cConverter.ConvertTo(c, typeof(String)) as String;
-				child.AppendChild(xmln.CreateTextNode(dataX));
+				string colorText = colorConverter.ConvertTo(color, typeof(String)) as String;
+				child.AppendChild(xmln.CreateTextNode(colorText));
 				xmln.ChildNodes[1].ChildNodes[0].ChildNodes[2].AppendChild(child);
 		        
 
@@ -931,13 +931,13 @@ namespace MarkITNow
 				xmln.ChildNodes[1].ChildNodes[2].AppendChild(child);
 			child=xmln.CreateElement("","PictureFormat","");
 				xmln.ChildNodes[1].AppendChild(child);
-				string dataString=string.Empty;
+				string keepOriginalText=string.Empty;
 				child=xmln.CreateElement("","KeepOriginal","");
 					if(this.radioButton5.Checked)
-						dataString="True";
+						keepOriginalText="True";
 					else
-						dataString="False";
-					child.AppendChild(xmln.CreateTextNode(dataString));
+						keepOriginalText="False";
+					child.AppendChild(xmln.CreateTextNode(keepOriginalText));
 				xmln.ChildNodes[1].ChildNodes[3].AppendChild(child);
 				child=xmln.CreateElement("","ChosenFormat","");
 				// The format is stored as a combo index, not a name, so reloading it depends on
@@ -953,9 +953,9 @@ namespace MarkITNow
 			{
 			xmln.Save(fileName);
 			}
-			catch(System.Exception d)
+			catch(System.Exception ex)
 			{
-				System.Windows.Forms.MessageBox.Show(d.Message,"Error!",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error);
+				System.Windows.Forms.MessageBox.Show(ex.Message,"Error!",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error);
 				return false;
 			}
 			return true;
