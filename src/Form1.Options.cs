@@ -108,17 +108,16 @@ namespace MarkITNow
 
 		private void textBox10_TextChanged(object sender, System.EventArgs e)
 		{
-			int r = 0;
+			int parsed = 0;
 			// A value that does not parse, for example "abc", is replaced by "0", which raises
 			// this event again with a valid value before the rest runs.
-			if(!int.TryParse(textBox10.Text.TrimEnd('%').TrimEnd(' '),out r))
+			if(!int.TryParse(textBox10.Text.TrimEnd('%').TrimEnd(' '),out parsed))
 			
 			textBox10.Text="0";
 			
 			TextBox sTb = (TextBox) sender;
 			int valueLabelInt;
-			string s = sTb.Text;
-	        string cText=s.TrimEnd('%').TrimEnd(' ');
+	        string cText=sTb.Text.TrimEnd('%').TrimEnd(' ');
 			if (cText.Length <= 0)
 				return;
 			try {
@@ -138,7 +137,7 @@ namespace MarkITNow
 				textBox10.Text = valueLabelInt + " %"	;
 			}
 			// Stores the value as a fraction, for example 25 % gives 0.25.
-			wm.aText.fAlignH=(float)valueLabelInt/100f;
+			wm.aText.fAlignH=valueLabelInt/100f;
 			if(checkBox1.Checked)
 				ShowPreview();
 		}
@@ -168,7 +167,7 @@ namespace MarkITNow
 
         private void Form1_Click_1(object sender, EventArgs e)
         {
-            string[] overwrite = {  "The watermark settings file was succesfully saved.",
+            string[] savedMessage = {  "The watermark settings file was succesfully saved.",
                                     "Plik z ustawieniami znakowania obrazow zostal zapisany."
                                 };
             string[] header = {  "File saved.",
@@ -178,7 +177,7 @@ namespace MarkITNow
             {
 
                 if (formPreferences.checkBox4.Checked)
-                    MessageBox.Show(overwrite[language], header[language], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(savedMessage[language], header[language], MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
             
@@ -194,7 +193,7 @@ namespace MarkITNow
                                 "Mark IT Now! plik konfiguracyjny|*.xml" };
 
             fld2.Filter = filter[language];
-            string[] overwrite = {  "The watermark settings file was succesfully saved.",
+            string[] savedMessage = {  "The watermark settings file was succesfully saved.",
                                     "Plik z ustawieniami znakowania obrazow zostal zapisany."
                                 };
             string[] header = {  "File saved.",
@@ -206,7 +205,7 @@ namespace MarkITNow
                 {
 
                     if (formPreferences.checkBox4.Checked)
-                        MessageBox.Show(overwrite[language], header[language], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(savedMessage[language], header[language], MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
         }
@@ -215,21 +214,21 @@ namespace MarkITNow
 		#region zdarzenia związane z ustawieniami "textów" i "obrazów"
 		private void textBox12_TextChanged(object sender, System.EventArgs e)
 		{
-			int iValue;
+			int angle;
 			try
 			{
-				iValue = int.Parse(textBox12.Text);
+				angle = int.Parse(textBox12.Text);
 			}
 			catch
 			{
 				return;
 			}
 
-			wm.rotateText = iValue;
+			wm.rotateText = angle;
             // Keeps comboBox5 in line with the typed angle; any angle outside the seven listed
             // values falls back to index 3, the no-rotation entry, while wm.rotateText still keeps
             // the typed value.
-            switch(iValue){
+            switch(angle){
                 // no rotated
                 case 0:
                     comboBox5.SelectedIndex=3;
@@ -268,19 +267,19 @@ namespace MarkITNow
 
 		private void textBox13_TextChanged(object sender, System.EventArgs e)
 		{
-			int iImVal;
+			int angle;
 			try
 			{
-				iImVal = int.Parse(textBox13.Text);
+				angle = int.Parse(textBox13.Text);
 			}
 			catch
 			{
 				return;
 			}
-            wm.rotateImage = iImVal;
+            wm.rotateImage = angle;
             // Same mapping as the text rotation: angles not in the list show index 3 but are still
             // stored in wm.rotateImage.
-            switch (iImVal)
+            switch (angle)
             {
                 // no rotated
                 case 0:
@@ -320,9 +319,9 @@ namespace MarkITNow
 
 		private void textBox14_TextChanged(object sender, System.EventArgs e)
 		{
-			float isquareX=0;
+			float parsed=0;
 			// The fallback "1" parses as 1.0 under every culture.
-			if(!float.TryParse(textBox14.Text,out isquareX))			
+			if(!float.TryParse(textBox14.Text,out parsed))			
 			textBox14.Text="1";			
 			float iScaleImage;
 			try
@@ -342,8 +341,8 @@ namespace MarkITNow
 
 		private void textBox16_TextChanged(object sender, System.EventArgs e)
 		{
-			float isquareY=0;
-			if(!float.TryParse(textBox16.Text,out isquareY))			
+			float parsed=0;
+			if(!float.TryParse(textBox16.Text,out parsed))			
 			textBox16.Text="1";			
 			float iScaleImage;
 			try
@@ -588,11 +587,11 @@ namespace MarkITNow
                             if (comboBox4.SelectedIndex != 0)
                             {
                                 // only acciepted.
-                                int f = comboBox4.SelectedIndex;
-                                if ((ext.CompareTo(".gif") == 0 && f != 3) ||
-                                     (ext.CompareTo(".bmp") == 0 && f != 1) ||
-                                     ((ext.CompareTo(".jpg") == 0 || ext.CompareTo(".jpeg") == 0) && f != 2) ||
-                                     (ext.CompareTo(".png") == 0 && f != 4)
+                                int filterIndex = comboBox4.SelectedIndex;
+                                if ((ext.CompareTo(".gif") == 0 && filterIndex != 3) ||
+                                     (ext.CompareTo(".bmp") == 0 && filterIndex != 1) ||
+                                     ((ext.CompareTo(".jpg") == 0 || ext.CompareTo(".jpeg") == 0) && filterIndex != 2) ||
+                                     (ext.CompareTo(".png") == 0 && filterIndex != 4)
                                     )
                                     continue;
                             }
@@ -822,14 +821,14 @@ namespace MarkITNow
             #endregion
         }
 
-        private void unselect(object obj)
+        private void unselect(object item)
         {
             int itCount = checkedListBox1.Items.Count;
             for (int i = 0; i < itCount; i++)
             {
                 // Compares by reference, so only the same list item object is unchecked, and only
                 // the first match.
-                if (checkedListBox1.Items[i] == obj)
+                if (checkedListBox1.Items[i] == item)
                 {
                     checkedListBox1.SetItemChecked(i, false);
                     return;
@@ -838,10 +837,10 @@ namespace MarkITNow
         }
 
         #region helpers
-        private void DisableMod(bool bDisable)
+        private void DisableMod(bool enabled)
         {
-            collapsiblePanel6.Enabled = bDisable;
-            collapsiblePanel3.Enabled = bDisable;
+            collapsiblePanel6.Enabled = enabled;
+            collapsiblePanel3.Enabled = enabled;
 
         }
         private bool FileExists(string fileName)
@@ -890,8 +889,8 @@ namespace MarkITNow
                 }
                 if (formOverwrite.bSaveAs || formPreferences.comboBox1.SelectedIndex == 3)
                 {
-                    string save = this.OverWriteAsk(fileName);
-                    if (save == string.Empty)
+                    string saveAsName = this.OverWriteAsk(fileName);
+                    if (saveAsName == string.Empty)
                     {
                         formOverwrite.label3.Text = fileName;
                         formOverwrite.ShowDialog();
@@ -906,7 +905,7 @@ namespace MarkITNow
                     }
                     else
                     {
-                        fileName = save;
+                        fileName = saveAsName;
                         result = 3;
                     }
                 }
@@ -934,25 +933,25 @@ namespace MarkITNow
             formOverwrite.bOverwrite = false;
             return false;
         }
-        private string trim(string p)
+        private string trim(string path)
         {
-            int len=p.Length; 
+            int len=path.Length; 
             if (len > 40)
             {
                 // Paths over 40 characters keep their last 37 characters after "...", so the
                 // result is exactly 40 characters long.
-                return "..."+p.Substring(len-37, 37);
+                return "..."+path.Substring(len-37, 37);
                 
             }
             else
-                return p;
+                return path;
         }
         private void AddToLog(string source,string dest,type_result tResult,string errorMsg = null)
         {
             string result=string.Empty;
-            ListViewItem l1 = new ListViewItem(source);//add item text
+            ListViewItem item = new ListViewItem(source);//add item text
 
-            ListViewItem.ListViewSubItem lt_item2 = new ListViewItem.ListViewSubItem(l1, dest);
+            ListViewItem.ListViewSubItem destSubItem = new ListViewItem.ListViewSubItem(item, dest);
         // English shows the enum names; Polish maps each result by hand, and a value with no
         // mapping leaves the text empty.
         if (language == 0)
@@ -966,15 +965,15 @@ namespace MarkITNow
             if (tResult == type_result.error)
                 result = "błąd";
         }
-            ListViewItem.ListViewSubItem lt_item3 = new ListViewItem.ListViewSubItem(l1,result);
+            ListViewItem.ListViewSubItem resultSubItem = new ListViewItem.ListViewSubItem(item,result);
             // The error column shows "-" unless the result is an error with a message.
             if (errorMsg==null || tResult != type_result.error)
                 errorMsg = "-";
-            ListViewItem.ListViewSubItem lt_item4 = new ListViewItem.ListViewSubItem(l1, errorMsg);
-            l1.SubItems.Add(lt_item2);//add subitem
-            l1.SubItems.Add(lt_item3);
-            l1.SubItems.Add(lt_item4);
-            this.formLog.listView1.Items.Add(l1); //add to listview
+            ListViewItem.ListViewSubItem errorSubItem = new ListViewItem.ListViewSubItem(item, errorMsg);
+            item.SubItems.Add(destSubItem);//add subitem
+            item.SubItems.Add(resultSubItem);
+            item.SubItems.Add(errorSubItem);
+            this.formLog.listView1.Items.Add(item); //add to listview
         }
         /// <summary>
         /// Restores the controls after a batch: panels expanded and enabled, Start enabled and the
