@@ -158,8 +158,8 @@ namespace MarkITNow
             }
             Image wmPicture = wmImg;
 
-            int tWidth = (int)((float)wmPicture.Width * imageScaleX);
-            int tHeight = (int)((float)wmPicture.Height * imageScaleY);
+            int tWidth = (int)(wmPicture.Width * imageScaleX);
+            int tHeight = (int)(wmPicture.Height * imageScaleY);
 
             // The watermark is composited onto a copy of the photo canvas. bmPhoto itself is only
             // a staging surface.
@@ -185,7 +185,7 @@ namespace MarkITNow
 				new float[] {1.0f,  0.0f,  0.0f,  0.0f, 0.0f},
 				new float[] {0.0f,  1.0f,  0.0f,  0.0f, 0.0f},
 				new float[] {0.0f,  0.0f,  1.0f,  0.0f, 0.0f},
-				new float[] {0.0f,  0.0f,  0.0f, (float)imgTrans, 0.0f},
+				new float[] {0.0f,  0.0f,  0.0f, imgTrans, 0.0f},
 				new float[] {0.0f,  0.0f,  0.0f,  0.0f, 1.0f}
 			};
 
@@ -197,8 +197,8 @@ namespace MarkITNow
             // if we need to
             int x = imagePointW.X;
             int y = imagePointW.Y;
-            int imgWidth = (int)((float)image.Width * imageScaleX);
-            int imgHeight = (int)((float)image.Height * imageScaleY);
+            int imgWidth = (int)(image.Width * imageScaleX);
+            int imgHeight = (int)(image.Height * imageScaleY);
 
             // At plus or minus 90 degrees the watermark's footprint swaps width and height, so the
             // anchor maths below uses the rotated box. ±90 and ±270 are handled by the two blocks
@@ -227,13 +227,13 @@ namespace MarkITNow
             Anchor timgAlign = aImage;
             switch (timgAlign.aType)
             {
-                case 1:
+                case AnchorType.TopLeft:
                     x = (int)(width * timgAlign.fAlignV);
                     y = (int)(height * timgAlign.fAlignH);
                     break;
                 case 2:
                     x = (width - tWidth) -
-                        (int)(((float)width) * timgAlign.fAlignV);
+                        (int)(width * timgAlign.fAlignV);
                     y = (int)(height * timgAlign.fAlignH);
                     break;
                 case 3:
@@ -244,20 +244,20 @@ namespace MarkITNow
                 case 4:
                     x =
                         (width - tWidth) -
-                        (int)(((float)width) * timgAlign.fAlignV);
+                        (int)(width * timgAlign.fAlignV);
                     y =
                         (height - tHeight) -
-                        (int)(((float)height) * timgAlign.fAlignH);
+                        (int)(height * timgAlign.fAlignH);
                     break;
                 case 6:
                     x = width / 2 - tWidth / 2;
                     y = (height - tHeight) -
-                        (int)(((float)height) * timgAlign.fAlignH);
+                        (int)(height * timgAlign.fAlignH);
                     break;
                 case 5:
                     x = width / 2 - tWidth / 2;
                     y =
-                        (int)(((float)height) * timgAlign.fAlignH);
+                        (int)(height * timgAlign.fAlignH);
                     break;
                 case 7:
                     x = width / 2 - tWidth / 2;
@@ -314,7 +314,7 @@ namespace MarkITNow
             // image is disposed here, before it is reassigned to the result. In text mode this
             // also disposes orgImage.
             image.Dispose();
-            image = (Image)bmWatermark;
+            image = bmWatermark;
             waterMarkedImage = image;
             if (bSaveFile)
             {
@@ -341,10 +341,10 @@ namespace MarkITNow
                         EncParams.Dispose();
                     }
                 }
-                catch (SystemException sex)
+                catch (SystemException ex)
                 {
                     bError = true;
-                    errorMsg = sex.Message;
+                    errorMsg = ex.Message;
                 }
 
             }
@@ -381,9 +381,9 @@ namespace MarkITNow
         private string GetdstFileW(ImageFormat imgFormat)
         {
             string ext = string.Empty;
-            int index0 = dstFileW.LastIndexOf(".");
-            int length0 = dstFileW.Length;
-            string artificial = dstFileW.Remove(index0, length0 - index0);
+            int dotIndex = dstFileW.LastIndexOf(".");
+            int length = dstFileW.Length;
+            string pathWithoutExt = dstFileW.Remove(dotIndex, length - dotIndex);
 
             if (imgFormat == ImageFormat.Jpeg)
                 ext = ".jpg";
@@ -396,7 +396,7 @@ namespace MarkITNow
             if (imgFormat == ImageFormat.Tiff)
                 ext = ".tif";
 
-            return artificial + ext;
+            return pathWithoutExt + ext;
         }
 
         private Point _AngleToPoint(Point ptOffset, double angle, double radius)
@@ -404,9 +404,9 @@ namespace MarkITNow
 
             // 57.2957… is degrees per radian, so angle is given in degrees. y is subtracted
             // because screen y grows downward.
-            double arc = (angle / (57.29577951308232));
-            int x = ptOffset.X + (int)((double)radius * System.Math.Cos(arc));
-            int y = ptOffset.Y - (int)((double)radius * System.Math.Sin(arc));
+            double radians = (angle / (57.29577951308232));
+            int x = ptOffset.X + (int)(radius * System.Math.Cos(radians));
+            int y = ptOffset.Y - (int)(radius * System.Math.Sin(radians));
             return new System.Drawing.Point(x, y);
 
         }
@@ -419,7 +419,7 @@ namespace MarkITNow
         private string FindAndReplaceFile(string input, string tag, FileInfo finfo)
         {
             int idx = 0;
-            int len = 0;
+            int endIdx = 0;
             string replVal = string.Empty;
             int tagLen = 0;
 
@@ -427,17 +427,17 @@ namespace MarkITNow
             {
                 tagLen = tag.Length;
                 idx = idx + tagLen;
-                len = input.IndexOf("]", idx);
-                if ((len - idx) > 0)
+                endIdx = input.IndexOf("]", idx);
+                if ((endIdx - idx) > 0)
                 {
-                    replVal = input.Substring(idx, len - idx);
+                    replVal = input.Substring(idx, endIdx - idx);
                     // Replacements run in sequence, so a file name that itself contains "sdir" or
                     // "ldir" gets expanded again.
                     replVal = replVal.Replace("name", finfo.Name);
 
                     replVal = replVal.Replace("sdir", finfo.DirectoryName.Substring(1 + finfo.DirectoryName.LastIndexOf(Path.DirectorySeparatorChar)));
                     replVal = replVal.Replace("ldir", finfo.DirectoryName);
-                    input = input.Substring(0, idx - tagLen) + replVal + input.Substring(len + 1);
+                    input = input.Substring(0, idx - tagLen) + replVal + input.Substring(endIdx + 1);
                 }
                 else
                     break;
@@ -453,7 +453,7 @@ namespace MarkITNow
         private string FindAndReplaceTime(string input, string tag, DateTime d)
         {
             int idx = 0;
-            int len = 0;
+            int endIdx = 0;
             string replVal = string.Empty;
             bool bApSupport = false;
 
@@ -466,10 +466,10 @@ namespace MarkITNow
             {
                 tagLen = tag.Length;
                 idx = idx + tagLen;
-                len = input.IndexOf("]", idx);
-                if ((len - idx) > 0)
+                endIdx = input.IndexOf("]", idx);
+                if ((endIdx - idx) > 0)
                 {
-                    if (input.Substring(idx, len - idx).IndexOf("ap") >= 0)
+                    if (input.Substring(idx, endIdx - idx).IndexOf("ap") >= 0)
                         bApSupport = true;
                     // The flag stays set, so later tags also take the 12-hour clock. hh is worked out
                     // from the hour each time. Noon shows as 12 PM and midnight as 12 AM.
@@ -487,10 +487,10 @@ namespace MarkITNow
                     }
                     // Single letters are replaced in turn. The "m" in "AM" or "PM" is not yet
                     // present because ap is substituted afterwards.
-                    replVal = input.Substring(idx, len - idx).Replace("h", hh.ToString().PadLeft(2, '0')).Replace("m", mm.ToString().PadLeft(2, '0')).Replace("s", ss.ToString().PadLeft(2, '0'));
+                    replVal = input.Substring(idx, endIdx - idx).Replace("h", hh.ToString().PadLeft(2, '0')).Replace("m", mm.ToString().PadLeft(2, '0')).Replace("s", ss.ToString().PadLeft(2, '0'));
                     if (bApSupport == true)
                         replVal = replVal.Replace("ap", ap);
-                    input = input.Substring(0, idx - tagLen) + replVal + input.Substring(len + 1);
+                    input = input.Substring(0, idx - tagLen) + replVal + input.Substring(endIdx + 1);
                 }
                 else
                     break;
@@ -505,7 +505,7 @@ namespace MarkITNow
         private string FindAndReplaceDate(string input, string tag, DateTime d)
         {
             int idx = 0;
-            int len = 0;
+            int endIdx = 0;
             string replVal = string.Empty;
             int dd = d.Day;
             int mm = d.Month;
@@ -526,13 +526,13 @@ namespace MarkITNow
             {
                 tagLen = tag.Length;
                 idx = idx + tagLen;
-                len = input.IndexOf("]", idx);
-                if ((len - idx) > 0)
+                endIdx = input.IndexOf("]", idx);
+                if ((endIdx - idx) > 0)
                 {
                     // Order matters: "d" and "m" are replaced before "ys" and "yl". The letters in
                     // "ys" and "yl" are not d or m, so those tokens survive.
-                    replVal = input.Substring(idx, len - idx).Replace("d", dd.ToString().PadLeft(2, '0')).Replace("m", mm.ToString().PadLeft(2, '0')).Replace("ys", yy.ToString().PadLeft(2, '0')).Replace("yl", yyyy.ToString().PadLeft(2, '0'));
-                    input = input.Substring(0, idx - tagLen) + replVal + input.Substring(len + 1);
+                    replVal = input.Substring(idx, endIdx - idx).Replace("d", dd.ToString().PadLeft(2, '0')).Replace("m", mm.ToString().PadLeft(2, '0')).Replace("ys", yy.ToString().PadLeft(2, '0')).Replace("yl", yyyy.ToString().PadLeft(2, '0'));
+                    input = input.Substring(0, idx - tagLen) + replVal + input.Substring(endIdx + 1);
                 }
                 else
                     break;
@@ -614,7 +614,7 @@ namespace MarkITNow
             }
 
             Font tempFont = null;
-            Font lastGoodFont = f;
+            Font lastProbeFont = f;
             SizeF testStringSize = new SizeF();
             String testString = String.Empty;
 
@@ -623,11 +623,11 @@ namespace MarkITNow
             // taller than the target width.
             float HigherSize = Width;
             float GuessSize = (LowerSize + HigherSize) / 2;
-            float Acceptable = (float)Width * 0.05f;
-            int cs = 0;
+            float Acceptable = Width * 0.05f;
+            int tries = 0;
             do
             {
-                cs++;
+                tries++;
                 if (tempFont != null)
                     tempFont.Dispose();
                 tempFont = new Font(f.FontFamily, GuessSize, f.Style,
@@ -636,8 +636,8 @@ namespace MarkITNow
                 testStringSize = grPhoto.MeasureString(text, tempFont);
                 // Each probe's font is kept as the result whether or not it fits. The probe before
                 // it is disposed at the top of the loop.
-                lastGoodFont = tempFont;
-                if (testStringSize.Width < (float)Width * (float)Scale / 100)
+                lastProbeFont = tempFont;
+                if (testStringSize.Width < (float)Width * Scale / 100)
                 {
                     LowerSize = GuessSize;
                     GuessSize = (LowerSize + HigherSize) / 2;
@@ -647,16 +647,16 @@ namespace MarkITNow
                     HigherSize = GuessSize;
                     GuessSize = (LowerSize + HigherSize) / 2;
                 }
-                if (cs == 200)
+                if (tries == 200)
                 {
                     return tempFont;
                 }
             } while (
-                (Math.Abs(testStringSize.Width - (float)Width * (float)Scale /
+                (Math.Abs(testStringSize.Width - (float)Width * Scale /
                     100) > Acceptable) || testStringSize.Width >
-                ((float)Width * (float)Scale / 100));
+                ((float)Width * Scale / 100));
 
-            return lastGoodFont;
+            return lastProbeFont;
         }
 
         /// <summary>
@@ -674,10 +674,10 @@ namespace MarkITNow
                 image = Image.FromFile(srcFileW);
                 if (image.HorizontalResolution == 0) ((Bitmap)image).SetResolution(96, 96);
             }
-            catch (SystemException sex)
+            catch (SystemException ex)
             {
                 bError = true;
-                errorMsg = sex.Message;
+                errorMsg = ex.Message;
                 return;
             }
 
@@ -716,11 +716,11 @@ namespace MarkITNow
             // the fAlignV margin, vertical text uses height less fAlignH, as the anchors place them.
             if (rotateText % 180 == 0)
             {
-                wmFontW = GetScaledFontSize(graphics, wmString, image.Width - (int)(aText.fAlignV * (float)image.Width), scalenum, wmFontW, scaletype);
+                wmFontW = GetScaledFontSize(graphics, wmString, image.Width - (int)(aText.fAlignV * image.Width), scalenum, wmFontW, scaletype);
             }
             else
             {
-                wmFontW = GetScaledFontSize(graphics, wmString, image.Height - (int)(aText.fAlignH * (float)image.Height), scalenum, wmFontW, scaletype);
+                wmFontW = GetScaledFontSize(graphics, wmString, image.Height - (int)(aText.fAlignH * image.Height), scalenum, wmFontW, scaletype);
             }
 
             SizeF size = graphics.MeasureString(wmString, wmFontW);
@@ -762,43 +762,43 @@ namespace MarkITNow
                 x = drawPointW.X;
                 y = drawPointW.Y;
             }
-            if (aText.aType == 1)
+            if (aText.aType == AnchorType.TopLeft)
             {
-                x = (int)(((float)ntWidth) * aText.fAlignV);
-                y = (int)(((float)ntHeight) * aText.fAlignH);
+                x = (int)(ntWidth * aText.fAlignV);
+                y = (int)(ntHeight * aText.fAlignH);
             }
             if (aText.aType == 2)
             {
                 x = (ntWidth - tWidth) -
-                    (int)(((float)ntWidth) * aText.fAlignV);
-                y = (int)(((float)ntHeight) * aText.fAlignH);
+                    (int)(ntWidth * aText.fAlignV);
+                y = (int)(ntHeight * aText.fAlignH);
             }
             if (aText.aType == 3)
             {
-                x = (int)(((float)ntWidth) * aText.fAlignV);
+                x = (int)(ntWidth * aText.fAlignV);
                 y = (ntHeight - tHeight) -
-                    (int)(((float)ntHeight) * aText.fAlignH);
+                    (int)(ntHeight * aText.fAlignH);
             }
             if (aText.aType == 4)
             {
                 x =
                     (ntWidth - tWidth) -
-                    (int)(((float)ntWidth) * aText.fAlignV);
+                    (int)(ntWidth * aText.fAlignV);
                 y =
                     (ntHeight - tHeight) -
-                    (int)(((float)ntHeight) * aText.fAlignH);
+                    (int)(ntHeight * aText.fAlignH);
             }
             if (aText.aType == 6)
             {
                 x = ntWidth / 2 - tWidth / 2;
                 y = (ntHeight - tHeight) -
-                    (int)(((float)ntHeight) * aText.fAlignH);
+                    (int)(ntHeight * aText.fAlignH);
             }
             if (aText.aType == 5)
             {
                 x = ntWidth / 2 - tWidth / 2;
                 y =
-                    (int)(((float)ntHeight) * aText.fAlignH);
+                    (int)(ntHeight * aText.fAlignH);
             }
             if (aText.aType == 7)
             {
@@ -810,7 +810,7 @@ namespace MarkITNow
             // Maps the anchored screen point into the rotated coordinate space so the text lands
             // there. At 180 degrees, (x, y) becomes (-x - w, -y - h). Angles other than the listed
             // multiples of 90 leave drawPointW as it was.
-            switch ((int)rotateText)
+            switch (rotateText)
             {
                 case 90:
                 case -270:
@@ -885,10 +885,10 @@ namespace MarkITNow
 
                     }
                 }
-                catch (SystemException sex)
+                catch (SystemException ex)
                 {
                     bError = true;
-                    errorMsg = sex.Message;
+                    errorMsg = ex.Message;
                 }
             }
             try
@@ -898,7 +898,7 @@ namespace MarkITNow
             catch { }
             // The preview gets its own copy. bitmap stays as wmBitmap and becomes orgImage, so a
             // picture watermark that follows is drawn over the text.
-            pictureBoxImage = new Bitmap((Image)bitmap);
+            pictureBoxImage = new Bitmap(bitmap);
             orgImage = bitmap;
             graphics.Dispose();
             image.Dispose();
