@@ -34,7 +34,7 @@ namespace MarkITNow
                 string suffix = textBox17.Text;
            
             //init variables
-            string tmp,tmp_input_file;
+            string outputFileName,tmp_input_file;
             // extensionindex is where the suffix goes. If a name has no dot, LastIndexOf returns
             // -1 and Insert below throws, which nothing in this method catches.
             int extensionindex=0,countererrors=0;
@@ -91,14 +91,14 @@ namespace MarkITNow
             // return added anywhere in between would leave it stuck true.
             bProcessing = true;
 
-            // The counters carry over from an earlier run that was stopped. StartCounter counts
-            // marked files and fileSkipped2 counts skipped ones; they are written back to
+            // The counters carry over from an earlier run that was stopped. markedCount counts
+            // marked files and skippedCount counts skipped ones; they are written back to
             // fileMarked and fileSkipped only when the run is stopped. The bar position is their
             // sum. For example, 3 marked plus 1 skipped out of 10 gives position 4, shown as "4
             // out of 10 files".
-            int StartCounter=fileMarked;
-            int Counter=fileGeneral;
-            int fileSkipped2 = fileSkipped;
+            int markedCount=fileMarked;
+            int totalCount=fileGeneral;
+            int skippedCount = fileSkipped;
 
             DateTime time1=DateTime.Now;
             
@@ -132,10 +132,10 @@ namespace MarkITNow
                 xpProgressBar1.Visible = true;
 
                 xpProgressBar1.PositionMin=0;
-                xpProgressBar1.PositionMax=Counter;
-                xpProgressBar1.Position=StartCounter;
+                xpProgressBar1.PositionMax=totalCount;
+                xpProgressBar1.Position=markedCount;
            
-                xpProgressBar1.Text = StartCounter.ToString()+ " out of "+Counter.ToString()+" files";
+                xpProgressBar1.Text = markedCount.ToString()+ " out of "+totalCount.ToString()+" files";
 
 
                 for ( int j = 0; j<checkedListBox1.Items.Count; j++)
@@ -145,9 +145,7 @@ namespace MarkITNow
                     UpdateInputTitle();
                     if (checkedListBox1.GetItemChecked(j))
                     {
-                        Object objCheckedItem = checkedListBox1.Items[j];
-                        
-                        tmp_input_file = objCheckedItem.ToString();
+                        tmp_input_file = checkedListBox1.Items[j].ToString();
 
                         // Suffix mode writes next to the source in the input folder. For example,
                         // "a.jpg" with suffix "_wm" becomes "a_wm.jpg". The other branch keeps the
@@ -155,10 +153,10 @@ namespace MarkITNow
                         if (radioButton4.Checked == true)
                         {
                             extensionindex= tmp_input_file.LastIndexOf(".");
-                            tmp = tmp_input_file.Insert(extensionindex,suffix);
+                            outputFileName = tmp_input_file.Insert(extensionindex,suffix);
                             //append suffix in open file dir
                             wm.srcFileW = textBox19.Text + Path.DirectorySeparatorChar + tmp_input_file;
-                            wm.dstFileW = textBox19.Text + Path.DirectorySeparatorChar + tmp; 
+                            wm.dstFileW = textBox19.Text + Path.DirectorySeparatorChar + outputFileName; 
 
 
                             //check if file exist
@@ -176,11 +174,11 @@ namespace MarkITNow
                                 // it cannot also be counted as marked.
                                 if (bSkip)
                                 {
-                                    fileSkipped2++;
-                                    xpProgressBar1.Position = StartCounter+fileSkipped2;
+                                    skippedCount++;
+                                    xpProgressBar1.Position = markedCount+skippedCount;
                                     checkedListBox1.SetItemChecked(	j		  ,false);
                                     AddToLog(wm.srcFileW,wm.dstFileW, type_result.skipped);
-                                    xpProgressBar1.Text = (fileSkipped2+StartCounter).ToString()+ " out of "+Counter.ToString()+" files";
+                                    xpProgressBar1.Text = (skippedCount+markedCount).ToString()+ " out of "+totalCount.ToString()+" files";
                                     Application.DoEvents();
                                     continue;
                                 }
@@ -271,11 +269,11 @@ namespace MarkITNow
                                 bSkip = PerformAction(ref wm.dstFileW);
                                 if (bSkip)
                                 {
-                                    fileSkipped2++;
-                                    xpProgressBar1.Position = StartCounter+fileSkipped2;
+                                    skippedCount++;
+                                    xpProgressBar1.Position = markedCount+skippedCount;
                                     checkedListBox1.SetItemChecked(	j		  ,false);
                                     AddToLog(wm.srcFileW,wm.dstFileW, type_result.skipped);
-                                    xpProgressBar1.Text = (fileSkipped2+StartCounter).ToString()+ " out of "+Counter.ToString()+" files";
+                                    xpProgressBar1.Text = (skippedCount+markedCount).ToString()+ " out of "+totalCount.ToString()+" files";
                                     Application.DoEvents();
                                     continue;
                                 }
@@ -342,19 +340,19 @@ namespace MarkITNow
                             }
                         }
 
-                        // The bar shows files finished before this one. StartCounter is only
+                        // The bar shows files finished before this one. markedCount is only
                         // incremented below, so the bar lags one file behind the count until the
                         // next pass or the final update.
-                        xpProgressBar1.Text = (fileSkipped2+StartCounter).ToString()+ " out of "+Counter.ToString()+" files";
+                        xpProgressBar1.Text = (skippedCount+markedCount).ToString()+ " out of "+totalCount.ToString()+" files";
                      
-                        xpProgressBar1.Position = StartCounter+fileSkipped2;
+                        xpProgressBar1.Position = markedCount+skippedCount;
 
 		
 			            // wm.bError is read as the outcome of this file's marking calls, which
 			            // set it on every file.
 			            if (wm.bError == false)
                         {
-                            StartCounter++;
+                            markedCount++;
                         }
                         else
                         {
@@ -398,8 +396,8 @@ namespace MarkITNow
                             button9.Enabled = true;
                             toolBarButton2.Enabled = false;
                             toolBarButton3.Enabled = true;
-                            fileMarked = StartCounter;
-                            fileSkipped=fileSkipped2;
+                            fileMarked = markedCount;
+                            fileSkipped=skippedCount;
                             collapsiblePanel5.PanelState = Salamander.Windows.Forms.PanelState.Expand;
                             collapsiblePanel4.PanelState = Salamander.Windows.Forms.PanelState.Expand;
                             collapsiblePanel2.PanelState = Salamander.Windows.Forms.PanelState.Expand;
@@ -428,14 +426,14 @@ namespace MarkITNow
                            
 		    }//for
 
-            // On normal completion the bar is forced to full, Counter of Counter. Errors are not
+            // On normal completion the bar is forced to full, totalCount of totalCount. Errors are not
             // part of the bar's sum, so without this step it could end short.
             sWatch.Stop();
             UpdateInputTitle();
             
             
-            xpProgressBar1.Text = Counter.ToString()+ " out of "+Counter.ToString()+" files";
-            xpProgressBar1.Position=Counter;
+            xpProgressBar1.Text = totalCount.ToString()+ " out of "+totalCount.ToString()+" files";
+            xpProgressBar1.Position=totalCount;
           
 			Application.DoEvents();
 
@@ -461,8 +459,8 @@ namespace MarkITNow
 
             // fileSkipped and fileMarked are not written back on normal completion, only when the
             // run is stopped.
-            label18.Text = s1[language] + StartCounter + s2[language] + countererrors + s3[language] +(fileSkipped2).ToString() + s4[language] + sWatch.Elapsed.ToString().Substring(0,11)  + " .";
-            formLog.label1.Text = s5[language] + StartCounter.ToString() + " / " + (fileSkipped2).ToString() + " / " + countererrors.ToString();
+            label18.Text = s1[language] + markedCount + s2[language] + countererrors + s3[language] +skippedCount.ToString() + s4[language] + sWatch.Elapsed.ToString().Substring(0,11)  + " .";
+            formLog.label1.Text = s5[language] + markedCount.ToString() + " / " + skippedCount.ToString() + " / " + countererrors.ToString();
             label14.Visible = false;
             label15.Visible = false;
             label12.Visible = false;
@@ -661,13 +659,13 @@ namespace MarkITNow
 
 
 
-				TypeConverter converter1 = TypeDescriptor.GetConverter(typeof(Font));
+				TypeConverter fontConverter = TypeDescriptor.GetConverter(typeof(Font));
 				string fontType = xmlDoc.DocumentElement["MarkText"]["Font"]["Type"].InnerText;
 				// ConvertFromString uses the current culture, so a font string saved under a
 				// different culture's separators may not parse and will land in the corrupted-file
 				// message.
-				wm.wmFontW = (Font)converter1.ConvertFromString(fontType);
-                fontDialog.Font = (Font)converter1.ConvertFromString(fontType);
+				wm.wmFontW = (Font)fontConverter.ConvertFromString(fontType);
+                fontDialog.Font = (Font)fontConverter.ConvertFromString(fontType);
                 
                 // The assignment above is replaced with the dialog's font, so the mark and the
                 // dialog share one Font instance.
@@ -687,10 +685,10 @@ namespace MarkITNow
 				
 				// An empty Filename means no image mark, and the image-loading block below is
 				// skipped.
-				wm.wmFileW = (string)xmlDoc.DocumentElement["MarkImage"]["Filename"].InnerText;
+				wm.wmFileW = xmlDoc.DocumentElement["MarkImage"]["Filename"].InnerText;
 
-				string align2 = xmlDoc.DocumentElement["MarkImage"]["Anchor"]["Align"].InnerText;
-				comboBox1.SelectedIndex = GetAlignIndexFromText(align2);
+				string imageAlign = xmlDoc.DocumentElement["MarkImage"]["Anchor"]["Align"].InnerText;
+				comboBox1.SelectedIndex = GetAlignIndexFromText(imageAlign);
 				textBox8.Text = xmlDoc.DocumentElement["MarkImage"]["Anchor"]["MarginX"].InnerText;
 				textBox9.Text = xmlDoc.DocumentElement["MarkImage"]["Anchor"]["MarginY"].InnerText;
 				
@@ -755,14 +753,14 @@ namespace MarkITNow
 
             try
             {
-                TypeConverter c = TypeDescriptor.GetConverter(typeof(Color));
+                TypeConverter colorConverter = TypeDescriptor.GetConverter(typeof(Color));
                 //get value
-                string tmp = xmlDoc.DocumentElement["MarkText"]["Font"]["Color"].InnerText;
+                string colorText = xmlDoc.DocumentElement["MarkText"]["Font"]["Color"].InnerText;
 
 	            
-	            wm.wmColorW = (Color)c.ConvertFrom(tmp);
+	            wm.wmColorW = (Color)colorConverter.ConvertFrom(colorText);
 
-	            cDialog.Color = (Color)c.ConvertFrom(tmp); //update memory
+	            cDialog.Color = (Color)colorConverter.ConvertFrom(colorText); //update memory
             }
             catch
             {
@@ -929,41 +927,41 @@ namespace MarkITNow
         /// </summary>
         private int JpegQuality()
         {
-            int tmp,tmp2;
+            int quality;
 
 
             string s = textBox18.Text;
                
             char[] charsToTrim = {'%'};
-            string s1 = s.TrimEnd(charsToTrim);
+            string withoutPercent = s.TrimEnd(charsToTrim);
             char[] charsToTrim2 = {' '};
-            string s2 = s1.TrimEnd(charsToTrim2);    
+            string qualityText = withoutPercent.TrimEnd(charsToTrim2);    
             
-            if (s2.Length > 0)
+            if (qualityText.Length > 0)
             {
                 try
                 {
-                    tmp = System.Int32.Parse(s2);
+                    quality = System.Int32.Parse(qualityText);
                 }
                 catch
                 {
-                    tmp = 80;
-                    return tmp;
+                    quality = 80;
+                    return quality;
                     
                 }
 
-                if (tmp > 100)
+                if (quality > 100)
                 {
-                    tmp = 100;
+                    quality = 100;
                 }
-                if (tmp < 0)
+                if (quality < 0)
                 {
-                    tmp = 0;
+                    quality = 0;
                 }
             
                 // Writing to the box may raise its TextChanged event.
-                textBox18.Text = tmp.ToString() + " %";
-                return tmp;
+                textBox18.Text = quality.ToString() + " %";
+                return quality;
             }              
             else
             {
