@@ -46,7 +46,7 @@ namespace MarkITNow
 
             // Locks the edit controls for the length of the run. The stop branch and the normal
             // end each undo this their own way.
-            DisableMod(false);
+            EnableMod(false);
 
             label18.Text = "";
             label14.Visible = true;
@@ -194,7 +194,7 @@ namespace MarkITNow
                                         // orgImage is replaced by pictureBoxImage, so the image
                                         // step works on whatever the text step left in
                                         // pictureBoxImage.
-                                        MarkItString2();
+                                        MarkItStringToFile();
                                     }
                                     
                                     //clear image before loading new on
@@ -214,7 +214,7 @@ namespace MarkITNow
 
                                     if (checkBox3.Checked == true)
                                     {
-                                        MarkItImage2();
+                                        MarkItImageToFile();
                                     }
                                     
 
@@ -229,7 +229,7 @@ namespace MarkITNow
                             //watermark text
                             if (checkBox2.Checked == true)
                             {
-                                MarkItString2();
+                                MarkItStringToFile();
                             }
                                         
                             //clear image before loading new on
@@ -246,7 +246,7 @@ namespace MarkITNow
 
                             if (checkBox3.Checked == true)
                             {
-                                MarkItImage2();
+                                MarkItImageToFile();
                             }
                             
                             }
@@ -285,7 +285,7 @@ namespace MarkITNow
                                     //watermark text
                                     if (checkBox2.Checked == true)
                                     {
-                                        MarkItString2();
+                                        MarkItStringToFile();
                                     }
                                     
                                     //clear image before loading new on
@@ -302,7 +302,7 @@ namespace MarkITNow
 
                                     if (checkBox3.Checked == true)
                                     {
-                                        MarkItImage2();
+                                        MarkItImageToFile();
                                     }
                                     
 
@@ -317,7 +317,7 @@ namespace MarkITNow
                                             //watermark text
                                             if (checkBox2.Checked == true)
                                             {
-                                                MarkItString2();
+                                                MarkItStringToFile();
                                             }
                                         
                                             //clear image before loading new on
@@ -334,7 +334,7 @@ namespace MarkITNow
 
                                             if (checkBox3.Checked == true)
                                             {
-                                                MarkItImage2();
+                                                MarkItImageToFile();
                                             }
                                             
                             }
@@ -382,7 +382,7 @@ namespace MarkITNow
                         if (bStop)
                         {
                             pictureBox1.Picture = Resources.NoImage3;
-                            DisableMod(true);
+                            EnableMod(true);
                             button6.Enabled = false;
                             button7.Enabled = false;
                             button8.Enabled = false;
@@ -1034,7 +1034,7 @@ namespace MarkITNow
 
         private void button7_Click_1(object sender, System.EventArgs e)
         {
-            DisableMod(true);
+            EnableMod(true);
             collapsiblePanel5.PanelState = Salamander.Windows.Forms.PanelState.Expand;
             collapsiblePanel4.PanelState = Salamander.Windows.Forms.PanelState.Expand;
             collapsiblePanel2.PanelState = Salamander.Windows.Forms.PanelState.Expand;

@@ -144,12 +144,12 @@ namespace MarkITNow
 
 		#endregion
 
-        private void Form1_Click_11(object sender, EventArgs e)
+        private void loadDefault_Click(object sender, EventArgs e)
         {
             ReadConfig();
         }
 
-        private void Form1_Click_22(object sender, EventArgs e)
+        private void loadFile_Click(object sender, EventArgs e)
         {
             string[] header = { "Open Mark IT Now! configuration file", 
                                 "Otwórz plik konfiguracyjny Mark IT Now!"};
@@ -165,7 +165,7 @@ namespace MarkITNow
             }
         }
 
-        private void Form1_Click_1(object sender, EventArgs e)
+        private void saveAsDefault_Click(object sender, EventArgs e)
         {
             string[] savedMessage = {  "The watermark settings file was succesfully saved.",
                                     "Plik z ustawieniami znakowania obrazow zostal zapisany."
@@ -183,7 +183,7 @@ namespace MarkITNow
             
         }
 
-        private void Form1_Click_2(object sender, EventArgs e)
+        private void saveAs_Click(object sender, EventArgs e)
         {
             string[] save = { "Save Mark IT Now! configuration file..",
                               "Zapisz plik konfiguracyjny Mark IT Now! " };
@@ -423,7 +423,7 @@ namespace MarkITNow
                 // Both the working font and the original get the chosen font, so any later scaling
                 // starts again from this choice.
                 wm.wmFontW = fontDialog.Font;
-                wm.wmFontOrignal = fontDialog.Font;
+                wm.wmFontOriginal = fontDialog.Font;
                 if (checkBox1.Checked) ShowPreview();
             }
         }
@@ -837,7 +837,7 @@ namespace MarkITNow
         }
 
         #region helpers
-        private void DisableMod(bool enabled)
+        private void EnableMod(bool enabled)
         {
             collapsiblePanel6.Enabled = enabled;
             collapsiblePanel3.Enabled = enabled;
@@ -981,7 +981,7 @@ namespace MarkITNow
         /// </summary>
         private void EnableAll()
         {
-            this.DisableMod(true);
+            this.EnableMod(true);
                     collapsiblePanel5.PanelState = Salamander.Windows.Forms.PanelState.Expanded;
                         collapsiblePanel4.PanelState = Salamander.Windows.Forms.PanelState.Expanded;
                         collapsiblePanel2.PanelState = Salamander.Windows.Forms.PanelState.Expanded;

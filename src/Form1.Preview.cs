@@ -212,7 +212,7 @@ namespace MarkITNow
 		private void button9_Click(object sender, System.EventArgs e)
 		{
 		}
-		public void MarkItImage2()
+		public void MarkItImageToFile()
 		{
 			if(this.checkBox2.Checked && wm.bError)return;
 			try
@@ -241,7 +241,7 @@ namespace MarkITNow
 			
 		}
 		
-		public void MarkItString2()
+		public void MarkItStringToFile()
 		{
 			wm.bSaveFile=true;
 			try

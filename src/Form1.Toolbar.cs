@@ -468,7 +468,7 @@ namespace MarkITNow
 		/// </summary>
 		private void toolBarButton3_Click(object sender, EventArgs e)
 		{
-			DisableMod(true);
+			EnableMod(true);
 			var thread = new Thread(new ThreadStart(StartWM));
 			this.bStop = false;
 			this.toolBarButton3.Enabled = false;
@@ -761,7 +761,7 @@ namespace MarkITNow
 				// Convert.ToInt32 rounds a decimal to the nearest integer, with halves going to
 				// the even number, so 2.5 becomes 2.
 				this.wm.scalenum = Convert.ToInt32(adjustDialog.numericUpDown1.Value);
-				this.wm.wmFontOrignal = fontDialog.Font;
+				this.wm.wmFontOriginal = fontDialog.Font;
 				this.wm.wmFontW = fontDialog.Font;
 				if (this.checkBox1.Checked)
 				{

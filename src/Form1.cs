@@ -354,28 +354,28 @@ namespace MarkITNow
             saveDefaultTexts[0] = "Save as default"; saveDefaultTexts[1] = "Zapisz jako domyślny";
             saveItems[0].Text = saveDefaultTexts[language];
             saveItems[0].Index = 0;
-            saveItems[0].Click += new EventHandler(Form1_Click_1);
+            saveItems[0].Click += new EventHandler(saveAsDefault_Click);
 
             saveItems[1] = new MenuItem();
             string[] saveAsTexts = new string[2];
             saveAsTexts[0] = "Save as ..."; saveAsTexts[1] = "Zapisz jako ...";
             saveItems[1].Text = saveAsTexts[language];
             saveItems[1].Index = 1;
-            saveItems[1].Click += new EventHandler(Form1_Click_2);
+            saveItems[1].Click += new EventHandler(saveAs_Click);
 
             loadItems[0] = new MenuItem();
             string[] loadDefaultTexts = new string[2];
             loadDefaultTexts[0] = "Load default file"; loadDefaultTexts[1] = "Załaduj domyslny plik";
             loadItems[0].Text = loadDefaultTexts[language];
             loadItems[0].Index = 0;
-            loadItems[0].Click += new EventHandler(Form1_Click_11);
+            loadItems[0].Click += new EventHandler(loadDefault_Click);
 
             loadItems[1] = new MenuItem();
             string[] loadFileTexts = new string[2];
             loadFileTexts[0] = "Load file ..."; loadFileTexts[1] = "Załaduj plik ...";
             loadItems[1].Text = loadFileTexts[language];
             loadItems[1].Index = 1;
-            loadItems[1].Click += new EventHandler(Form1_Click_22);
+            loadItems[1].Click += new EventHandler(loadFile_Click);
             // Any nonzero language falls through to Polish.
             if( language == 0 ) SetLang();
             else

@@ -50,7 +50,7 @@ namespace MarkITNow
         public string wmFileW;
         public WmOptions wmOpts;
         public Font wmFontW;
-        public Font wmFontOrignal;
+        public Font wmFontOriginal;
         public Color wmColorW;
         public Bitmap wmBitmap;
         public string wmString;
@@ -598,7 +598,7 @@ namespace MarkITNow
         /// under Scale percent, or until 200 tries. Example: Width 1000 with Scale 50 targets about
         /// 450 to 500 px.
         /// </summary>
-        private Font GetScaledFontSize(System.Drawing.Graphics grPhoto, string text, int Width, int Scale, Font f, int scalet)
+        private Font GetScaledFont(System.Drawing.Graphics grPhoto, string text, int Width, int Scale, Font f, int scalet)
         {
 
             if (scalet == 0)
@@ -683,9 +683,9 @@ namespace MarkITNow
 
             // Each run restarts from the user's chosen font, so earlier auto-scaling does not
             // compound.
-            if (wmFontOrignal != null)
+            if (wmFontOriginal != null)
             {
-                wmFontW = wmFontOrignal;
+                wmFontW = wmFontOriginal;
             }
             int width = image.Width;
             int height = image.Height;
@@ -716,11 +716,11 @@ namespace MarkITNow
             // the fAlignV margin, vertical text uses height less fAlignH, as the anchors place them.
             if (rotateText % 180 == 0)
             {
-                wmFontW = GetScaledFontSize(graphics, wmString, image.Width - (int)(aText.fAlignV * image.Width), scalenum, wmFontW, scaletype);
+                wmFontW = GetScaledFont(graphics, wmString, image.Width - (int)(aText.fAlignV * image.Width), scalenum, wmFontW, scaletype);
             }
             else
             {
-                wmFontW = GetScaledFontSize(graphics, wmString, image.Height - (int)(aText.fAlignH * image.Height), scalenum, wmFontW, scaletype);
+                wmFontW = GetScaledFont(graphics, wmString, image.Height - (int)(aText.fAlignH * image.Height), scalenum, wmFontW, scaletype);
             }
 
             SizeF size = graphics.MeasureString(wmString, wmFontW);
