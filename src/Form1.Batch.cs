@@ -100,7 +100,6 @@ namespace MarkITNow
             int totalCount=fileGeneral;
             int skippedCount = fileSkipped;
 
-            DateTime time1=DateTime.Now;
             
                 collapsiblePanel5.PanelState=Salamander.Windows.Forms.PanelState.Collapse;
                 collapsiblePanel4.PanelState=Salamander.Windows.Forms.PanelState.Collapse;

@@ -718,7 +718,7 @@ namespace MarkITNow
 
         private void button5_Click_1(object sender, EventArgs e)
         {
-            // check all items
+            // uncheck all items
             int itCount = checkedListBox1.Items.Count;
             for (int i = 0; i < itCount; i++)
             {
